@@ -1,0 +1,16 @@
+using System;
+using System.Windows.Forms;
+
+using PelbeRia.ClearCoreService;
+
+namespace PelbeRia
+{
+    public class Program
+    {
+        [MTAThread]
+        public static void Main()
+        {
+            Application.Run(new frmMain());
+        }
+    }
+}

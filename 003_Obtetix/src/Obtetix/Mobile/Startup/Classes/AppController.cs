@@ -1,0 +1,175 @@
+using System;
+using System.Text;
+using Obtetix.Mobile.Startup.Properties;
+using Microsoft.Tools.ServiceModel;
+using Obtetix.Mobile.Startup.Forms;
+using OpenNETCF;
+
+namespace Obtetix.Mobile.Startup.Classes
+{
+    class AppController 
+    {
+        private static bool connected = false;
+        private static AppSettings appSettings = new AppSettings(); 
+        internal static ServiceMgr serviceMgr = null;
+        private static Exception lastException = null;
+
+        public static AppSettings AppSettings
+        {
+            get { return appSettings; }
+        }
+
+        public static Exception LastException
+        {
+            get { return lastException; }
+        }
+
+        public static bool CheckServiceConnection()
+        {
+            bool retVal = true;
+            if (serviceMgr == null)
+            {
+                serviceMgr = new ServiceMgr();
+            }
+            serviceMgr.CreateProxy(GetServiceURI());
+            retVal = serviceMgr.Connect();
+            if (retVal)
+            {
+                connected = true;
+            }
+            return retVal;
+        }
+
+        public static bool CheckServiceConnection(string server, string port, string service, string endpoint)
+        {
+            bool retVal = true;
+            string uri = "http://{0}:{1}/{2}/{3}";
+            uri = string.Format(uri, server, port, service, endpoint);
+            lastException = null;
+            ServiceMgr sMgr = new ServiceMgr();
+            sMgr.CreateProxy(uri);
+            retVal = sMgr.Connect();
+
+            if (!retVal)
+            {
+                lastException = sMgr.LastException;
+            }
+            return retVal;
+        }
+        public static ClientVersion CheckForUpdates(string currentVersion)
+        {
+            ClientVersion retVal = null;
+            if (serviceMgr == null)
+            {
+                serviceMgr = new ServiceMgr();
+            }
+            string version = null;
+            if (currentVersion != null)
+            {
+                version = currentVersion;
+            }
+            else
+            {
+                version = "00.00.00.00";
+            }
+
+            retVal = serviceMgr.GetUpdates(version, Environment2.OSVersion.Version.Major); 
+
+            return retVal;
+        }
+
+        public static bool DownloadFile(string fileName, int fileSize, string fullPath)
+        {
+            bool retVal = false;
+            if (serviceMgr == null)
+            {
+                serviceMgr = new ServiceMgr();
+            }
+            string returnedFile = serviceMgr.DownloadFile(fileName, fileSize, fullPath);
+             
+            retVal = (returnedFile == fullPath);
+            return retVal;
+        }
+
+        public static void ClearAll()
+        {
+            if(serviceMgr != null)
+            {
+                serviceMgr.Disconnect();
+            }
+        }
+
+        public static void ShowCommsError(string msg, string title)
+        {
+            if (GetCommException() == null)
+            {
+                AppUtilC.MsgErr(msg, title);
+            }
+            else
+            {
+                ShowError(GetCommException(), msg);
+            }
+
+        }
+
+        public static void ShowError(Exception ex, string msg)
+        {
+            StringBuilder strB = new StringBuilder(msg);
+            strB.Append(":\r\n");
+            
+            if(ex is CFFaultException)
+            {
+                CFFaultException faultEx = ex as CFFaultException;
+                ServiceFault serviceFlt = FaultSerializer.Deserialize(faultEx);
+                if (serviceFlt != null)
+                {
+                    strB.Append("Code:");
+                    strB.Append(serviceFlt.FaultCode);
+                    strB.Append("\r\nFault:");
+                    strB.Append(serviceFlt.FaultString);
+                    
+                    if (serviceFlt.Detail != null && serviceFlt.Detail.Count > 0)
+                    {
+                        strB.Append("\r\nMessage:");
+                        strB.Append(FaultSerializer.Deserialize(faultEx).Detail[0].Message);
+                    }
+                }
+            }
+            else
+            {
+                strB.Append(ex.Message);
+            }
+
+            Type tp = ex.GetType();
+            strB.Append("\r\n\r\nException type");
+            strB.Append(":\r\n");
+            strB.Append(tp.FullName.ToString());
+
+            frmErrInfo.ShowForm(strB.ToString());
+        }
+
+        public static Exception GetCommException()
+        {
+            Exception retVal = null;
+            if (serviceMgr != null)
+            {
+                retVal = serviceMgr.LastException;
+            }
+            return retVal;
+        }
+        
+        internal static string GetServiceURI()
+        {
+            string uri = "http://{0}:{1}/{2}/{3}";
+
+            string retVal;
+            retVal = string.Format(
+                uri,
+                AppController.appSettings.Settings["Server"],
+                AppController.appSettings.Settings["Port"],
+                AppController.appSettings.Settings["Service"],
+                AppController.appSettings.Settings["Endpoint"]);
+            return retVal;
+        }
+    }
+}
