@@ -1,3 +1,4 @@
+namespace PelbeRia {
 [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
 public interface IPhSService
 {
@@ -127,4 +128,5 @@ public enum InvoiceUpdateStatusCode
 
     /// <remarks/>
     ErrorOccured = 5,
+}
 }

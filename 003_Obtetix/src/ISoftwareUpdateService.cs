@@ -1,3 +1,5 @@
+namespace Obtetix.Mobile.Startup.Classes.SoftwareUpdateClient
+{
 [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
 public interface ISoftwareUpdateService {
     
@@ -10,4 +12,5 @@ public interface ISoftwareUpdateService {
     DisconnectResponse Disconnect(DisconnectRequest request);
     
     SaveErrInfoResponse SaveErrInfo(SaveErrInfoRequest request);
+}
 }

@@ -1,4 +1,4 @@
-namespace DorriRo2
+namespace PelbeRia
 {
     using System.Xml.Serialization;
 

@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace EXE_PelbeRia_Ini_mdl {
+namespace PelbeRia {
     
     
     /// <remarks/>

@@ -5,7 +5,7 @@ using System.Text;
 using System.Threading;
 using System.Data.SqlServerCe;
 using Microsoft.Tools.ServiceModel;
-using Microsoft.Tools.ServiceModel.ServiceFaults;
+using PelbeRia;
 
 namespace PelbeRia
 {

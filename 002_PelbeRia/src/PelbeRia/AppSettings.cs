@@ -140,7 +140,7 @@ namespace PelbeRia
 		{
 			// The file name is the assembly CodeBase with ".config" appended, for example app.exe
 			// becomes app.exe.config in the same place.
-			return Assembly.GetExecutingAssembly().GetName().CodeBase + ".config";
+			return Assembly.GetExecutingAssembly().Location + ".config";
 		}
 
 		/// <summary>

@@ -1,8 +1,6 @@
 using System;
 using System.Data.SqlServerCe;
 using System.Windows.Forms;
-using OpenNETCF.Net;
-using OpenNETCF.Security.Cryptography;
 using System.Drawing.Drawing2D;
 using System.Globalization;
 

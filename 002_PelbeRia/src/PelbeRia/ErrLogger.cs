@@ -21,7 +21,7 @@ namespace PelbeRia
 
         private static string GetFilePath()
         {
-            string fullName = Assembly.GetExecutingAssembly().GetName().CodeBase;
+            string fullName = Assembly.GetExecutingAssembly().Location;
             fullName = Path.GetDirectoryName(fullName) + @"\ErrorLog.xml";
             return fullName;
         }

@@ -29,7 +29,7 @@ namespace PelbeRia
         
         private static string AppDir
         {
-            get { return Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase); }
+            get { return Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location); }
         }
 
         internal static string FileName

@@ -1,6 +1,6 @@
 using System;
 
-using PelbeRia.ClearCoreService;
+using PelbeRia;
 
 
 namespace PelbeRia

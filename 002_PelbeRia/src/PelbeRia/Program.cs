@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-using PelbeRia.ClearCoreService;
+using PelbeRia;
 
 namespace PelbeRia
 {

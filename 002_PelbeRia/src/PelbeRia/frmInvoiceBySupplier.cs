@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using PelbeRia.UserControls;
 using PelbeRia.Properties;
 using OpenNETCF.Windows.Forms;
-using PelbeRia.CoreV2Service;
+using PelbeRia;
 
 namespace PelbeRia
 {
@@ -299,6 +299,8 @@ namespace PelbeRia
 
         private void mnuCancel_Click(object sender, EventArgs e)
         {           
+            if (_scannedInvItemIdList.Count > 0)
+                AppController.ConfirmInvoiceItems(string.Join(",", _scannedInvItemIdList.ConvertAll(id => id.ToString()).ToArray()));
             DialogResult = DialogResult.Cancel;
         }
 

@@ -9,7 +9,7 @@ namespace PelbeRia
     using System;
     using System.Windows.Forms;
 
-    using PelbeRia.Wcf.DataProxy;
+    using PelbeRia;
 
     public partial class frmStockItemsList : Form
     {

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using PelbeRia.WS;
+using PelbeRia;
 using PelbeRia.UserControls;
 
 namespace PelbeRia

@@ -2,8 +2,10 @@ using System;
 using System.Text;
 using Obtetix.Mobile.Startup.Properties;
 using Microsoft.Tools.ServiceModel;
+using Obtetix.Mobile.Startup.Classes.SoftwareUpdateClient;
 using Obtetix.Mobile.Startup.Forms;
 using OpenNETCF;
+using PelbeRia;
 
 namespace Obtetix.Mobile.Startup.Classes
 {

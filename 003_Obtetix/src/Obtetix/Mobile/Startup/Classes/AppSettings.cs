@@ -47,7 +47,7 @@ namespace Obtetix.Mobile.Startup.Classes
         /// <returns></returns>
         private string GetConfigFilePath()
         {
-            string codebase = Assembly.GetExecutingAssembly().GetName().CodeBase;
+            string codebase = Assembly.GetExecutingAssembly().Location;
             return codebase + ".config";
         }
 

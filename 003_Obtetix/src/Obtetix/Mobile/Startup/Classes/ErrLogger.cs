@@ -30,7 +30,7 @@ namespace Obtetix.Mobile.Startup.Classes
         /// <returns>Error file path</returns>
         private static string GetFilePath()
         {
-            string codebase = Assembly.GetExecutingAssembly().GetName().CodeBase;
+            string codebase = Assembly.GetExecutingAssembly().Location;
             codebase = Path.GetDirectoryName(codebase) + "\\" + "ErrorLog.xml";
             return codebase;
         }

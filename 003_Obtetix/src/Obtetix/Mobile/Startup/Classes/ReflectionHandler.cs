@@ -91,9 +91,9 @@ namespace Obtetix.Mobile.Startup.Classes
 		{
 			XmlDocument doc = new XmlDocument();
 			
-			string exe = Assembly.GetExecutingAssembly().GetName().CodeBase;
+			string exe = Assembly.GetExecutingAssembly().Location;
 			string configFile = exe.Substring(0, exe.Length - 4) + ".config";
-			m_appPath = exe.Substring(0, exe.LastIndexOf("\\"));
+			m_appPath = System.IO.Path.GetDirectoryName(exe);
 			try
 			{
 				// loadFrom file

@@ -1,5 +1,6 @@
 using System;
 using Microsoft.Tools.ServiceModel;
+using Obtetix.Mobile.Startup.Classes.SoftwareUpdateClient;
 using System.Net;
 
 namespace Obtetix.Mobile.Startup.Classes

@@ -11,6 +11,7 @@ using System.IO;
 
 using Obtetix.Mobile.Common;
 using Obtetix.Mobile.Startup.Classes;
+using Obtetix.Mobile.Startup.Classes.SoftwareUpdateClient;
 
 namespace Obtetix.Mobile.Startup.Forms
 {
@@ -170,7 +171,7 @@ namespace Obtetix.Mobile.Startup.Forms
             {
                 int pid=this.getProcessId();
 
-                string currPath = Assembly.GetExecutingAssembly().GetName().CodeBase;
+                string currPath = Assembly.GetExecutingAssembly().Location;
                 retVal = launchSelfUpdate(pid, currPath, fileName, componentName);
             }
             else
@@ -530,7 +531,7 @@ namespace Obtetix.Mobile.Startup.Forms
         {
             bool retVal = false;
 
-            string fileName = fullPath.Substring(fullPath.LastIndexOf("\\") + 1);
+            string fileName = fullPath.Substring(fullPath.LastIndexOf(Path.DirectorySeparatorChar) + 1);
 
             Cursor.Current = Cursors.WaitCursor;
             retVal = AppController.DownloadFile(fileName, fileSize, fullPath);
