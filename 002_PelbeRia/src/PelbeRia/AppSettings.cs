@@ -138,7 +138,7 @@ namespace PelbeRia
 		/// <returns></returns>
 		private string GetConfigFilePath()
 		{
-			// The file name is the assembly CodeBase with ".config" appended, for example app.exe
+			// The file name is the assembly's path with ".config" appended, for example app.exe
 			// becomes app.exe.config in the same place.
 			return Assembly.GetExecutingAssembly().Location + ".config";
 		}

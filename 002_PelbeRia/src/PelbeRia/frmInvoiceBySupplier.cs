@@ -516,7 +516,7 @@ namespace PelbeRia
             // 
             // dtpInvoiceDate
             // 
-            this.dtpInvoiceDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dtpInvoiceDate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dtpInvoiceDate.Location = new System.Drawing.Point(0, 17);
             this.dtpInvoiceDate.Name = "dtpInvoiceDate";
             this.dtpInvoiceDate.Size = new System.Drawing.Size(222, 22);

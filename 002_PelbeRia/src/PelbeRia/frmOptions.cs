@@ -256,10 +256,10 @@ namespace PelbeRia
                 b = false;
             }
 
-            short portValue = 0;
+            ushort portValue = 0;
             try
             {
-                portValue = Int16.Parse(this.txtPort.Text.Trim());
+                portValue = UInt16.Parse(this.txtPort.Text.Trim());
             }
             catch
             {

@@ -1447,6 +1447,9 @@ namespace PelbeRia
         private void mnuUpdate_Click(object sender, EventArgs e)
         {
             bool res = true;
+            // Under Mono EndEdit does not take in the value still being typed: write it first.
+            try { foreach (Binding binding in this.ActiveControl.DataBindings) binding.WriteValue(); }
+            catch { }
             this.stockCardBS.EndEdit();
             if (markupChanged || listCostChanged) this.RecalculateCosts(true);
             else RecalculateCosts(false);

@@ -435,7 +435,7 @@ namespace PelbeRia
 			WaitCursor.Show(false);
 			if (!rc)
 				AppController.ShowCommsError("Error adding barcode", "Stock Card");
-			return true;
+			return rc;
 		}
 
 		private void DisplayStockCard(int stockId)

@@ -267,7 +267,7 @@ namespace PelbeRia
         private void CloseTheForm()
         {
             cleanTransferItemList();
-            SelectedAccount = null;
+            selectedAccount = null;
             this.Close();
         }
 
@@ -878,7 +878,7 @@ namespace PelbeRia
         private void txtQty_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
             var tb = sender as TextBox;
-            if (tb == null)
+            if (tb == null || !tb.Enabled)
                 return;
 
             bool validated = ValidateQty(tb.Text, true);
