@@ -40,6 +40,8 @@ namespace HostServer
                 catch (Exception ex)
                 {
                     Console.WriteLine(ex);
+                    context.Response.StatusCode = 400;
+                    context.Response.Close();
                 }
             }
         }
