@@ -29,28 +29,6 @@ namespace Obtetix.Tests
         }
 
         /// <summary>
-        /// Drives each screen of type T that opens. The driver hands a screen over inside its timer
-        /// tick, and Mono does not tick a timer again while its tick runs, so the steps run just
-        /// after the tick, where further modal screens are answered. A step that throws closes the
-        /// screen and is listed in driver.Unexpected.
-        /// </summary>
-        static void Handle<T>(ScreenDriver driver, Action<T> steps) where T : Form
-        {
-            driver.On<T>(form => form.BeginInvoke((Action)(() =>
-            {
-                try
-                {
-                    steps(form);
-                }
-                catch (Exception e)
-                {
-                    driver.Unexpected.Add(typeof(T).Name + " failed: " + e);
-                    form.Close();
-                }
-            })));
-        }
-
-        /// <summary>
         /// The main screen past its start, logged in as AB, its menu open.
         /// </summary>
         static frmMain LoggedInMain()
@@ -89,7 +67,7 @@ namespace Obtetix.Tests
             var driver = new ScreenDriver();
             bool askedForCode = false;
             bool loggedIn = true;
-            Handle<frmMain>(driver, main =>
+            driver.On<frmMain>(main =>
             {
                 ScreenDriver.Call(main, "timerStart_Tick", null, EventArgs.Empty);
                 askedForCode = ScreenDriver.Field<Panel>(main, "pnlRegister").Visible;
@@ -117,7 +95,7 @@ namespace Obtetix.Tests
             var driver = new ScreenDriver();
             string plu = null;
             string adjustment = null;
-            Handle<frmStockCard>(driver, card =>
+            driver.On<frmStockCard>(card =>
             {
                 plu = ScreenDriver.Field<TextBox>(card, "txtPLU").Text;
                 foreach (var entry in new[] { Tuple.Create("txtSOH", "21"), Tuple.Create("txtRetail", "23.50") })
@@ -128,7 +106,7 @@ namespace Obtetix.Tests
                 }
                 ScreenDriver.Click(card, "mnuUpdate");
             });
-            Handle<frmSelectAdjReason>(driver, reason =>
+            driver.On<frmSelectAdjReason>(reason =>
             {
                 adjustment = ScreenDriver.Field<Label>(reason, "lblTitle2").Text;
                 ScreenDriver.Field<ComboBox>(reason, "cboReason").SelectedIndex = 2;
@@ -161,13 +139,13 @@ namespace Obtetix.Tests
             const string barcode = "9300000000451";
             var driver = new ScreenDriver();
             string chosen = null;
-            Handle<frmStockTake>(driver, stocktake =>
+            driver.On<frmStockTake>(stocktake =>
             {
                 ScreenDriver.Field<TextBox>(stocktake, "txtSearch").Text = barcode;
                 ScreenDriver.Click(stocktake, "btnEnter");
                 ScreenDriver.Click(stocktake, "mnuExit");
             });
-            Handle<frmAddBarcode>(driver, add =>
+            driver.On<frmAddBarcode>(add =>
             {
                 ScreenDriver.Field<TextBox>(add, "txtSearch").Text = "300720";
                 ScreenDriver.Click(add, "btnFind");
@@ -188,14 +166,14 @@ namespace Obtetix.Tests
             // Only the first 13 digits of a longer scan are added, and those are item 1's barcode.
             var driver = new ScreenDriver();
             bool counting = true;
-            Handle<frmStockTake>(driver, stocktake =>
+            driver.On<frmStockTake>(stocktake =>
             {
                 ScreenDriver.Field<TextBox>(stocktake, "txtSearch").Text = "93123450010190042";
                 ScreenDriver.Click(stocktake, "btnEnter");
                 counting = ScreenDriver.Field<TextBox>(stocktake, "txtQty").Enabled;
                 ScreenDriver.Click(stocktake, "mnuExit");
             });
-            Handle<frmAddBarcode>(driver, add =>
+            driver.On<frmAddBarcode>(add =>
             {
                 ScreenDriver.Field<TextBox>(add, "txtSearch").Text = "300720";
                 ScreenDriver.Click(add, "btnFind");
@@ -215,7 +193,7 @@ namespace Obtetix.Tests
             var driver = new ScreenDriver();
             int rows = 0;
             bool keypad = AppController.AppSettings.DisplayNumericKeypad;
-            Handle<frmStockTake>(driver, stocktake =>
+            driver.On<frmStockTake>(stocktake =>
             {
                 var pad = ScreenDriver.Field<NumInputPanel>(stocktake, "numInputPanel1");
                 Action<string> tap = digits =>
@@ -239,7 +217,7 @@ namespace Obtetix.Tests
                 rows = ScreenDriver.Field<ListView>(stocktake, "lvItems").Items.Count;
                 ScreenDriver.Click(stocktake, "mnuExit");
             });
-            Handle<frmPromptSTOption>(driver, prompt => ScreenDriver.Click(prompt, "mnuAdd"));
+            driver.On<frmPromptSTOption>(prompt => ScreenDriver.Click(prompt, "mnuAdd"));
             try
             {
                 AppController.AppSettings.DisplayNumericKeypad = true;
@@ -275,19 +253,19 @@ namespace Obtetix.Tests
             long orderId = 0;
             decimal changedQty = 0;
             int linesLeft = -1;
-            Handle<frmOrders>(driver, orders =>
+            driver.On<frmOrders>(orders =>
             {
                 ScreenDriver.Click(orders, "mnuNew");
                 ScreenDriver.Click(orders, "mnuModify");
                 ScreenDriver.Click(orders, "mnuExit");
             });
-            Handle<frmNewOrder>(driver, order =>
+            driver.On<frmNewOrder>(order =>
             {
                 ScreenDriver.Click(order, "btnSelectSupplier");
                 ScreenDriver.Click(order, "mnuCreate");
             });
-            Handle(driver, PickSupplier("Coastline"));
-            Handle<frmOrderDetails>(driver, details =>
+            driver.On(PickSupplier("Coastline"));
+            driver.On<frmOrderDetails>(details =>
             {
                 orderId = ScreenDriver.Field<long>(details, "orderId");
                 var lines = ScreenDriver.Field<ListView>(details, "lvItems");
@@ -325,7 +303,7 @@ namespace Obtetix.Tests
             Action<string, string, string> receipt = (tote, code, qty) =>
             {
                 var driver = new ScreenDriver();
-                Handle<frmInvoices>(driver, invoices =>
+                driver.On<frmInvoices>(invoices =>
                 {
                     if (tote != null)
                     {
@@ -336,7 +314,7 @@ namespace Obtetix.Tests
                     ScreenDriver.Click(invoices, "mnuSelect");
                     ScreenDriver.Click(invoices, "mnuExit");
                 });
-                Handle<frmInvoiceItems>(driver, items =>
+                driver.On<frmInvoiceItems>(items =>
                 {
                     ScreenDriver.Field<TextBox>(items, "txtSearch").Text = code;
                     PressEnter(items, "txtSearch");
@@ -375,7 +353,7 @@ namespace Obtetix.Tests
             var driver = new ScreenDriver();
             string status = null;
             decimal stockedBeforeLeaving = -1;
-            Handle<frmInvoiceBySupplier>(driver, receive =>
+            driver.On<frmInvoiceBySupplier>(receive =>
             {
                 ScreenDriver.Click(receive, "btnSelectSupplier");
                 ScreenDriver.Field<TextBox>(receive, "txtBarcode").Text = "VL-FO200";
@@ -386,7 +364,7 @@ namespace Obtetix.Tests
                 stockedBeforeLeaving = AppController.GetStockCard(7).SOH;
                 ScreenDriver.Click(receive, "mnuCancel");
             });
-            Handle(driver, PickSupplier("VitaLife"));
+            driver.On(PickSupplier("VitaLife"));
             driver.Run(AppController.InvoicesReceiveBySupplier);
 
             Assert.Empty(driver.Unexpected);
@@ -404,7 +382,7 @@ namespace Obtetix.Tests
             var driver = new ScreenDriver();
             int accountLists = 0;
             int resumedLines = 0;
-            Handle<frmAccountList>(driver, list =>
+            driver.On<frmAccountList>(list =>
             {
                 if (++accountLists == 1)
                 {
@@ -420,7 +398,7 @@ namespace Obtetix.Tests
                     ScreenDriver.Click(list, "miCancel");
                 }
             });
-            Handle<frmStockTransfer>(driver, transfer =>
+            driver.On<frmStockTransfer>(transfer =>
             {
                 if (transfer.SaleId == 0)
                 {
@@ -437,7 +415,7 @@ namespace Obtetix.Tests
                     ScreenDriver.Click(transfer, "ibFinish");
                 }
             });
-            Handle<frmStockTransfersOnHold>(driver, onHold =>
+            driver.On<frmStockTransfersOnHold>(onHold =>
             {
                 string saleId = driver.Messages.Last().Split(' ').Last();
                 Select(ScreenDriver.Field<ListView>(onHold, "lvItems"), row => row.Text == saleId);
@@ -471,7 +449,7 @@ namespace Obtetix.Tests
             string original = File.ReadAllText(config);
             var driver = new ScreenDriver();
             string button = null;
-            Handle<frmOptions>(driver, options =>
+            driver.On<frmOptions>(options =>
             {
                 ScreenDriver.Field<RadioButton>(options, "rdbReceiptingTote").Checked = true;
                 ScreenDriver.Click(options, "mnuOK");
@@ -503,7 +481,7 @@ namespace Obtetix.Tests
         {
             var driver = new ScreenDriver();
             string shown = null;
-            Handle<frmAbout>(driver, about =>
+            driver.On<frmAbout>(about =>
             {
                 shown = ScreenDriver.Text(about);
                 ScreenDriver.Click(about, "mnuOK");

@@ -19,9 +19,25 @@ namespace Obtetix.Tests
         private readonly Dictionary<Type, Action<Form>> handlers = new Dictionary<Type, Action<Form>>();
         private readonly HashSet<Form> seen = new HashSet<Form>();
 
+        /// <summary>
+        /// Drives each screen of type T that opens. Mono does not tick a timer again while its tick
+        /// runs, so the handler runs just after the tick, where further modal screens are answered.
+        /// A handler that throws closes the screen and is listed in Unexpected.
+        /// </summary>
         public ScreenDriver On<T>(Action<T> handler) where T : Form
         {
-            handlers[typeof(T)] = form => handler((T)form);
+            handlers[typeof(T)] = form => form.BeginInvoke((Action)(() =>
+            {
+                try
+                {
+                    handler((T)form);
+                }
+                catch (Exception e)
+                {
+                    Unexpected.Add(typeof(T).Name + " failed: " + e);
+                    form.Close();
+                }
+            }));
             return this;
         }
 
