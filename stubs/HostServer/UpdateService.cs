@@ -1,6 +1,7 @@
 // Stand-in for the software update service: GetUpdates answers from updates/manifest.xml (a
 // ClientVersion with its components and actions) when the client's version is older than the
-// manifest's Number; DownloadFile returns a file of that folder; SaveErrInfo appends to errors.log.
+// manifest's Number, and with no ClientVersion when the client is up to date; DownloadFile
+// returns a file of that folder; SaveErrInfo appends to errors.log.
 using System;
 using System.IO;
 using System.Xml.Serialization;
@@ -43,7 +44,8 @@ namespace HostServer
 
             if (latest == null || !(Version.Parse(request.CurrentVersion) < Version.Parse(latest.Number)))
             {
-                latest = new ClientVersion { Number = request.CurrentVersion, Date = DateTime.Now.ToString("yyyy-MM-dd"), InstallComponents = new InstallComponent[0] };
+                Console.WriteLine("Updates: version {0} is up to date", request.CurrentVersion);
+                return new GetUpdatesResponse(null);
             }
             Console.WriteLine("Updates: version {0} gets {1} component(s)", request.CurrentVersion, latest.InstallComponents.Length);
             return new GetUpdatesResponse(latest);

@@ -63,6 +63,32 @@ namespace Obtetix.Tests
             Assert.True(AppController.CheckServiceConnection());
         }
 
+        [Fact]
+        public void TheSettingsScreenRefusesAPortThatIsNotANumberAndStaysOpen()
+        {
+            var driver = new ScreenDriver();
+            bool openAfterRefusal = false;
+            var result = System.Windows.Forms.DialogResult.None;
+            driver.On<frmSettings>(form =>
+            {
+                TextBox(form, "txtPort").Text = "81x0";
+                ScreenDriver.Click(form, "mnuOk");
+                openAfterRefusal = form.Visible && form.DialogResult == System.Windows.Forms.DialogResult.None;
+                TextBox(form, "txtPort").Text = host.Port.ToString();
+                ScreenDriver.Click(form, "mnuOk");
+            });
+            driver.Run(() =>
+            {
+                using (var form = new frmSettings())
+                    result = form.ShowDialog();
+            });
+
+            Assert.True(openAfterRefusal);
+            Assert.Equal(new[] { "Settings: The port must be a number from 1 to 65535." }, driver.Messages);
+            Assert.Empty(driver.Unexpected);
+            Assert.Equal(System.Windows.Forms.DialogResult.OK, result);
+        }
+
         static System.Windows.Forms.TextBox TextBox(frmSettings form, string name)
         {
             return (System.Windows.Forms.TextBox)typeof(frmSettings).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
@@ -146,11 +172,11 @@ namespace Obtetix.Tests
         }
 
         [Fact]
-        public void AClientAtTheManifestVersionGetsNoComponents()
+        public void AClientAtTheManifestVersionGetsNoUpdate()
         {
             Assert.True(AppController.CheckServiceConnection());
             Assert.Equal(2, AppController.CheckForUpdates("01.00.00.00").InstallComponents.Length);
-            Assert.Empty(AppController.CheckForUpdates("01.00.00.01").InstallComponents);
+            Assert.Null(AppController.CheckForUpdates("01.00.00.01"));
         }
 
         [Fact]

@@ -6,8 +6,9 @@ using Obtetix.Mobile.Startup.Classes;
 namespace Obtetix.Mobile.Startup.Forms
 {
     /// <summary>
-    /// The update server's connection settings. OK checks them against the server and saves them
-    /// only when the server answers; SettingsValidated then tells frmMain to connect again.
+    /// The update server's connection settings. OK refuses a port that is not a number, checks
+    /// the settings against the server and saves them only when the server answers;
+    /// SettingsValidated then tells frmMain to connect again.
     /// </summary>
     public class frmSettings : Form
     {
@@ -61,7 +62,22 @@ namespace Obtetix.Mobile.Startup.Forms
 
         private void mnuOk_Click(object sender, EventArgs e)
         {
-            if (ValidateAndSave())
+            ushort portValue = 0;
+            try
+            {
+                portValue = UInt16.Parse(txtPort.Text.Trim());
+            }
+            catch
+            {
+                portValue = 0;
+            }
+
+            if (portValue == 0)
+            {
+                AppUtilC.MsgErr("The port must be a number from 1 to 65535.", "Settings");
+                txtPort.Focus();
+            }
+            else if (ValidateAndSave())
             {
                 this.DialogResult = DialogResult.OK;
             }
