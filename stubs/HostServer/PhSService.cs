@@ -578,7 +578,9 @@ namespace HostServer
 
         /// <summary>
         /// Confirms the invoice items received by supplier (their ids joined with commas): what
-        /// was delivered for them goes into stock.
+        /// was delivered of each item's stock on its supplier's invoices goes into stock, as
+        /// SplitUpdateInvoice spreads a quantity over those invoices and the screen confirms only
+        /// the item it scanned.
         /// </summary>
         public ConfirmInvoiceItemsResponse ConfirmInvoiceItems(ConfirmInvoiceItemsRequest request)
         {
@@ -592,7 +594,9 @@ namespace HostServer
                 }
                 lines.Add(line);
             }
-            lines.ForEach(PutAway);
+            data.Invoices.SelectMany(i => i.Lines)
+                .Where(l => lines.Any(c => c.StockId == l.StockId && c.Invoice.SupplierId == l.Invoice.SupplierId))
+                .ToList().ForEach(PutAway);
             return new ConfirmInvoiceItemsResponse();
         }
 

@@ -299,9 +299,13 @@ namespace PelbeRia
 
         private void mnuCancel_Click(object sender, EventArgs e)
         {           
+            DialogResult = DialogResult.Cancel;
+        }
+
+        private void frmInvoiceBySupplier_Closed(object sender, EventArgs e)
+        {
             if (_scannedInvItemIdList.Count > 0)
                 AppController.ConfirmInvoiceItems(string.Join(",", _scannedInvItemIdList.ConvertAll(id => id.ToString()).ToArray()));
-            DialogResult = DialogResult.Cancel;
         }
 
         private void mnuSave_Click(object sender, EventArgs e)
@@ -641,6 +645,7 @@ namespace PelbeRia
             this.MinimizeBox = false;
             this.Name = "frmInvoiceBySupplier";
             this.Text = "Receipting";
+            this.Closed += new System.EventHandler(this.frmInvoiceBySupplier_Closed);
             this.pnlProductInfo.ResumeLayout(false);
             this.pnlProductCode.ResumeLayout(false);
             this.pnlStatus.ResumeLayout(false);

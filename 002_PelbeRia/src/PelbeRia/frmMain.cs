@@ -217,6 +217,7 @@ namespace PelbeRia
                 AppController.InvoicesReceiveBySupplier();
             else
                 AppController.OpenInvoices();
+            SetReceiptingText();
         }
 
         private void SetReceiptingText()
