@@ -1,5 +1,6 @@
 extern alias pelberia;
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -373,6 +374,27 @@ namespace Obtetix.Tests
             Assert.Equal(fishOil, stockedBeforeLeaving);
             Assert.Equal(delivered + 6, AppController.GetInvoiceItemsBySupplier(3, DateTime.Today, "VL-FO200").Single().DeliveredQty);
             Assert.Equal(fishOil + 6, AppController.GetStockCard(7).SOH);
+
+            // 1 then 31 over two invoices of 20 and 12, left by the window's close button.
+            decimal paracetamol = AppController.GetStockCard(1).SOH;
+            driver = new ScreenDriver();
+            driver.On<frmInvoiceBySupplier>(receive =>
+            {
+                ScreenDriver.Click(receive, "btnSelectSupplier");
+                ScreenDriver.Field<TextBox>(receive, "txtBarcode").Text = "9312345001019";
+                PressEnter(receive, "txtBarcode");
+                ScreenDriver.Field<TextBox>(receive, "txtQty").Text = "31";
+                ScreenDriver.Click(receive, "mnuSave");
+                receive.Close();
+            });
+            driver.On(PickSupplier("Southern"));
+            driver.Run(AppController.InvoicesReceiveBySupplier);
+
+            Assert.Empty(driver.Unexpected);
+            Assert.Equal(2, driver.Messages.Count);
+            Assert.Contains("All items have been received for invoice:SPW-448377.", driver.Messages[1]);
+            Assert.Equal(new[] { 20, 12 }, AppController.GetInvoiceItemsBySupplier(1, DateTime.Today, "9312345001019").Select(i => i.DeliveredQty));
+            Assert.Equal(paracetamol + 32, AppController.GetStockCard(1).SOH);
         }
 
         [Fact]
@@ -382,11 +404,12 @@ namespace Obtetix.Tests
             var driver = new ScreenDriver();
             int accountLists = 0;
             int resumedLines = 0;
+            List<StockTransferItem> held = null, resumed = null;
             driver.On<frmAccountList>(list =>
             {
                 if (++accountLists == 1)
                 {
-                    ScreenDriver.Field<TextBox>(list, "tbAccountName").Text = "Northside";
+                    ScreenDriver.Field<TextBox>(list, "tbAccountName").Text = "Chen";
                     ScreenDriver.Click(list, "btnFind");
                     Select(ScreenDriver.Field<ListView>(list, "lvItems"), row => true);
                     // Closed with an account chosen, the list hands it on to a new transfer.
@@ -402,16 +425,21 @@ namespace Obtetix.Tests
             {
                 if (transfer.SaleId == 0)
                 {
-                    ScreenDriver.Field<TextBox>(transfer, "tbProduct").Text = "200311";
-                    ScreenDriver.Click(transfer, "btnFind");
-                    ScreenDriver.Field<TextBox>(transfer, "tbQtyOrd").Text = "3";
-                    ScreenDriver.Field<TextBox>(transfer, "tbQtySupp").Text = "2";
-                    ScreenDriver.Click(transfer, "btnAdd");
+                    foreach (string[] line in new[] { new[] { "100101", "1", "1" }, new[] { "200311", "3", "2" } })
+                    {
+                        ScreenDriver.Field<TextBox>(transfer, "tbProduct").Text = line[0];
+                        ScreenDriver.Click(transfer, "btnFind");
+                        ScreenDriver.Field<TextBox>(transfer, "tbQtyOrd").Text = line[1];
+                        ScreenDriver.Field<TextBox>(transfer, "tbQtySupp").Text = line[2];
+                        ScreenDriver.Click(transfer, "btnAdd");
+                    }
                     ScreenDriver.Click(transfer, "ibOnHold");
                 }
                 else
                 {
                     resumedLines = ScreenDriver.Field<ListView>(transfer, "lvTransferItems").Items.Count;
+                    held = AppController.GetOnHoldTransferItems(transfer.SaleId);
+                    resumed = transfer.Items;
                     ScreenDriver.Click(transfer, "ibFinish");
                 }
             });
@@ -436,7 +464,11 @@ namespace Obtetix.Tests
             Assert.StartsWith("Stock Transfer: The new SaleId for this Stock Transfer is: ", driver.Messages[1]);
             Assert.Equal("Finalise ?: Are you sure you want to Finalise the Stock Transfer?", driver.Messages[2]);
             Assert.Equal(driver.Messages[1], driver.Messages[3]);
-            Assert.Equal(1, resumedLines);
+            Assert.Equal(2, resumedLines);
+            // Retail 430 less its 10% discount for a retail account; GST 188 a unit on 2 supplied.
+            Assert.Equal(387, held.Single(l => l.Plu == "100101").Price);
+            Assert.Equal(376, held.Single(l => l.Plu == "200311").GstPaid);
+            Assert.Equal(held.Select(l => l.GstPaid), resumed.Select(l => l.GstPaid));
             int saleId = int.Parse(driver.Messages[1].Split(' ').Last());
             Assert.DoesNotContain(saleId, AppController.GetStockTransfersOnHold().Select(t => t.SaleId));
             Assert.Equal(soh - 2, AppController.GetStockCard(6).SOH);

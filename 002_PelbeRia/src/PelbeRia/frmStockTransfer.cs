@@ -133,8 +133,8 @@ namespace PelbeRia
 
         /// <summary>
         /// Rebuilds `items` and the list view from the current list. Each line is re-added with its
-        /// ordered and supplied quantities and its `GstPaid` value, and its prices are recomputed
-        /// from a fresh stock card. Any exception ends the rebuild silently, and `items` then holds
+        /// ordered and supplied quantities, and its prices and per-unit GST are recomputed from a
+        /// fresh stock card as `AddStockTransferItem` does. Any exception ends the rebuild silently, and `items` then holds
         /// only the lines added before it.
         /// </summary>
         public void loadItems()
@@ -148,7 +148,8 @@ namespace PelbeRia
                 foreach (var stockTransferItem in transferItems)
                 {
                     var stockCard = AppController.GetStockCard(stockTransferItem.StockId);
-                    addStockCardItemToListView(stockCard, stockTransferItem.QuantityOrdered, stockTransferItem.QuantitySupplied, stockTransferItem.GstPaid);
+                    addStockCardItemToListView(stockCard, stockTransferItem.QuantityOrdered, stockTransferItem.QuantitySupplied,
+                        calcGstValue(getPersonPrice(stockCard), gstRate(stockCard)));
                 }
                 calculateAndShowTotalExternalValue();
                 
@@ -532,7 +533,7 @@ namespace PelbeRia
                                 }
                             }
 
-                            retVal = Int32.Parse((((100 - discountPercentage) / 100) * retail * 100).ToString("0"));
+                            retVal = Int32.Parse((((100 - discountPercentage) / 100) * retail).ToString("0"));
                         }
                         else
                             retVal = retail;
@@ -873,7 +874,7 @@ namespace PelbeRia
 
         /// <summary>
         /// Shared by both quantity boxes and allows zero. Setting `Cancel` keeps focus in the box;
-        /// `tbQtyOrd` is then set to "0".
+        /// the box is then set to "0".
         /// </summary>
         private void txtQty_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
@@ -885,7 +886,7 @@ namespace PelbeRia
             if (!validated)
             {
                 e.Cancel = true;
-                tbQtyOrd.Text = "0";
+                tb.Text = "0";
             }
         }
 
