@@ -134,8 +134,8 @@ namespace PelbeRia
         /// <summary>
         /// Rebuilds `items` and the list view from the current list. Each line is re-added with its
         /// ordered and supplied quantities, and its prices and per-unit GST are recomputed from a
-        /// fresh stock card as `AddStockTransferItem` does. Any exception ends the rebuild silently, and `items` then holds
-        /// only the lines added before it.
+        /// fresh stock card as `AddStockTransferItem` does. Any exception ends the rebuild
+        /// silently, and `items` then holds only the lines added before it.
         /// </summary>
         public void loadItems()
         {
