@@ -96,15 +96,18 @@ namespace Obtetix.Tests
             var driver = new ScreenDriver();
             string plu = null;
             string adjustment = null;
+            string markup = null;
             driver.On<frmStockCard>(card =>
             {
                 plu = ScreenDriver.Field<TextBox>(card, "txtPLU").Text;
-                foreach (var entry in new[] { Tuple.Create("txtSOH", "21"), Tuple.Create("txtRetail", "23.50") })
+                foreach (var entry in new[] { Tuple.Create("txtSOH", "21"), Tuple.Create("txtRetail", "23.50"), Tuple.Create("txtRealCost", "12.00") })
                 {
                     var field = ScreenDriver.Field<TextBox>(card, entry.Item1);
                     field.Focus();
                     field.Text = entry.Item2;
                 }
+                card.SelectNextControl(card.ActiveControl, true, true, true, true);
+                markup = ScreenDriver.Field<TextBox>(card, "txtRealCostMarkup").Text;
                 ScreenDriver.Click(card, "mnuUpdate");
             });
             driver.On<frmSelectAdjReason>(reason =>
@@ -132,6 +135,7 @@ namespace Obtetix.Tests
             StockCard saved = AppController.GetStockCard(5);
             Assert.Equal(21m, saved.SOH);
             Assert.Equal(2350, saved.Retail);
+            Assert.Equal("78", markup);
         }
 
         [Fact]

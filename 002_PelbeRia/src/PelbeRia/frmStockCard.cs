@@ -1659,8 +1659,8 @@ namespace PelbeRia
                 txtRealCost.Text = txtRealCost.Text.Trim('$');
                 txtRetail.Text = txtRetail.Text.Trim('$');
                 decimal i, r;
-                i = Convert.ToDecimal(txtRealCost.Text);
-                r = Convert.ToDecimal(txtRetail.Text);
+                i = Convert.ToDecimal(txtRealCost.Text) * 100;
+                r = Convert.ToDecimal(txtRetail.Text) * 100;
 
                 txtRealCostMarkup.Text = this.CalculateMarkup(r, i).ToString();
             }
