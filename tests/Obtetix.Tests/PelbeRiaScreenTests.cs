@@ -46,6 +46,18 @@ namespace Obtetix.Tests
                 .Invoke(ScreenDriver.Field<Control>(form, textBox), new object[] { new KeyPressEventArgs('\r') });
         }
 
+        /// <summary>
+        /// Receive by supplier: picks the supplier, scans the barcode and saves the quantity.
+        /// </summary>
+        static void ScanAndSave(frmInvoiceBySupplier receive, string barcode, string qty)
+        {
+            ScreenDriver.Click(receive, "btnSelectSupplier");
+            ScreenDriver.Field<TextBox>(receive, "txtBarcode").Text = barcode;
+            PressEnter(receive, "txtBarcode");
+            ScreenDriver.Field<TextBox>(receive, "txtQty").Text = qty;
+            ScreenDriver.Click(receive, "mnuSave");
+        }
+
         static Action<frmSupplierSelection> PickSupplier(string filter)
         {
             return dlg =>
@@ -360,11 +372,7 @@ namespace Obtetix.Tests
             decimal stockedBeforeLeaving = -1;
             driver.On<frmInvoiceBySupplier>(receive =>
             {
-                ScreenDriver.Click(receive, "btnSelectSupplier");
-                ScreenDriver.Field<TextBox>(receive, "txtBarcode").Text = "VL-FO200";
-                PressEnter(receive, "txtBarcode");
-                ScreenDriver.Field<TextBox>(receive, "txtQty").Text = "5";
-                ScreenDriver.Click(receive, "mnuSave");
+                ScanAndSave(receive, "VL-FO200", "5");
                 status = ScreenDriver.Field<Label>(receive, "lblStatusMessage").Text + " " + ScreenDriver.Field<Label>(receive, "lblDeliveredQty").Text;
                 stockedBeforeLeaving = AppController.GetStockCard(7).SOH;
                 ScreenDriver.Click(receive, "mnuCancel");
@@ -384,11 +392,7 @@ namespace Obtetix.Tests
             driver = new ScreenDriver();
             driver.On<frmInvoiceBySupplier>(receive =>
             {
-                ScreenDriver.Click(receive, "btnSelectSupplier");
-                ScreenDriver.Field<TextBox>(receive, "txtBarcode").Text = "9312345001019";
-                PressEnter(receive, "txtBarcode");
-                ScreenDriver.Field<TextBox>(receive, "txtQty").Text = "31";
-                ScreenDriver.Click(receive, "mnuSave");
+                ScanAndSave(receive, "9312345001019", "31");
                 receive.Close();
             });
             driver.On(PickSupplier("Southern"));
