@@ -59,7 +59,7 @@ public class DataGridTextBoxColumnAdv : DataGridTextBoxColumn
 		g.FillRectangle(backBrush,bounds);
 		bounds.Inflate(-2,-2);
 		RectangleF bounds2=new RectangleF(bounds.X,bounds.Y,bounds.Width,bounds.Height);
-		string value=PropertyDescriptor.GetValue(source.List[rowNum]).ToString();
+		string value=System.Convert.ToString(PropertyDescriptor.GetValue(source.List[rowNum]));
 		// The format is built once, on the first paint, so alignments must be set before the
 		// column is first drawn.
 		if(frmt==null) 
@@ -69,5 +69,6 @@ public class DataGridTextBoxColumnAdv : DataGridTextBoxColumn
 			frmt.LineAlignment=VAlignment;
 		}
 		g.DrawString(value,font,foreBrush,bounds2,frmt);
+		if(grid==null) font.Dispose();
 	}
 }

@@ -109,6 +109,7 @@ namespace Obtetix.Tests
             string plu = null;
             string adjustment = null;
             string markup = null;
+            int reasonsAsked = 0;
             driver.On<frmStockCard>(card =>
             {
                 plu = ScreenDriver.Field<TextBox>(card, "txtPLU").Text;
@@ -120,10 +121,13 @@ namespace Obtetix.Tests
                 }
                 card.SelectNextControl(card.ActiveControl, true, true, true, true);
                 markup = ScreenDriver.Field<TextBox>(card, "txtRealCostMarkup").Text;
+                // Goods Labels saves the card first; Save afterwards posts the adjustment no more.
+                ScreenDriver.Click(card, "btnLabel");
                 ScreenDriver.Click(card, "mnuUpdate");
             });
             driver.On<frmSelectAdjReason>(reason =>
             {
+                reasonsAsked++;
                 adjustment = ScreenDriver.Field<Label>(reason, "lblTitle2").Text;
                 ScreenDriver.Field<ComboBox>(reason, "cboReason").SelectedIndex = 2;
                 ScreenDriver.Click(reason, "menuItem1");
@@ -148,6 +152,64 @@ namespace Obtetix.Tests
             Assert.Equal(21m, saved.SOH);
             Assert.Equal(2350, saved.Retail);
             Assert.Equal("78", markup);
+            Assert.Equal(1, reasonsAsked);
+        }
+
+        [Fact]
+        public void ScansOnTheStockCardOpenAPluKeepUnsavedEditsUnlessLetGoAndSaveACountWithANewBarcode()
+        {
+            var driver = new ScreenDriver();
+            var shown = new List<string>();
+            string retailKept = null;
+            driver.On<frmStockCard>(card =>
+            {
+                Action<string> scan = code =>
+                {
+                    foreach (char key in "#" + code + "\r")
+                        ScreenDriver.Call(card, "frmStockCard_KeyPress", card, new KeyPressEventArgs(key));
+                    shown.Add(ScreenDriver.Field<TextBox>(card, "txtPLU").Text);
+                };
+                driver.Reply = DialogResult.No;
+                scan("300645");
+                ScreenDriver.Field<TextBox>(card, "txtRetail").Text = "6.00";
+                scan("9388110006404");
+                retailKept = ScreenDriver.Field<TextBox>(card, "txtRetail").Text;
+                driver.Reply = DialogResult.Yes;
+                ScreenDriver.Field<TextBox>(card, "txtSOH").Text = "7.5";
+                scan("9300000000994");
+                scan("300640");
+                ScreenDriver.Click(card, "mnuExit");
+            });
+            // Only a failed scan leaves the card modified for its closing to save with a reason.
+            driver.On<frmSelectAdjReason>(reason =>
+            {
+                ScreenDriver.Field<ComboBox>(reason, "cboReason").SelectedIndex = 2;
+                ScreenDriver.Click(reason, "menuItem1");
+            });
+            using (frmMain main = LoggedInMain())
+            {
+                driver.Run(() =>
+                {
+                    ScreenDriver.Field<TextBox>(main, "txtSearch").Text = "300640";
+                    ScreenDriver.Click(main, "btnStockCard");
+                });
+            }
+
+            const string discard = "Stock card: You have modified this stock card.\r\nAre you sure you want to close it without saving?";
+            Assert.Empty(driver.Unexpected);
+            Assert.Equal(new[] { "300645", "300645", "300645", "300640" }, shown);
+            Assert.Equal("6.00", retailKept);
+            Assert.Equal(new[]
+            {
+                discard,
+                "Barcode not found: Would you like to add this barcode to the current stock card",
+                "Save stock card: Would you like to save the current stock card",
+                discard,
+            }, driver.Messages);
+            Assert.Equal(10, AppController.FindStockByBarcode("9300000000994"));
+            StockCard counted = AppController.GetStockCard(10);
+            Assert.Equal(7.5m, counted.SOH);
+            Assert.Equal(572, counted.Retail);
         }
 
         [Fact]
@@ -317,18 +379,24 @@ namespace Obtetix.Tests
         {
             decimal coldAndFlu = AppController.GetStockCard(3).SOH;
             decimal sorbolene = AppController.GetStockCard(8).SOH;
+            bool reloaded = false;
             Action<string, string, string> receipt = (tote, code, qty) =>
             {
                 var driver = new ScreenDriver();
                 driver.On<frmInvoices>(invoices =>
                 {
+                    var list = ScreenDriver.Field<ListView>(invoices, "lvInvoices");
                     if (tote != null)
                     {
                         ScreenDriver.Field<TextBox>(invoices, "txtTote").Text = tote;
                         PressEnter(invoices, "txtTote");
+                        // Enter again on the emptied box keeps the tote for the reload after receipting.
+                        PressEnter(invoices, "txtTote");
                     }
-                    Select(ScreenDriver.Field<ListView>(invoices, "lvInvoices"), row => tote != null || Convert.ToInt64(row.Tag) == 7001);
+                    Select(list, row => tote != null || Convert.ToInt64(row.Tag) == 7001);
+                    ListViewItem selected = list.SelectedItems[0];
                     ScreenDriver.Click(invoices, "mnuSelect");
+                    reloaded = !list.Items.Contains(selected);
                     ScreenDriver.Click(invoices, "mnuExit");
                 });
                 driver.On<frmInvoiceItems>(items =>
@@ -356,6 +424,7 @@ namespace Obtetix.Tests
                 AppController.AppSettings.ReceiptingMode = mode;
             }
 
+            Assert.True(reloaded);
             Assert.Equal(6, AppController.GetInvoiceItems(7001).Single(i => i.InvoiceItemId == 9003).DeliveredQty);
             Assert.Equal(4, AppController.GetInvoiceItems(7002).Single(i => i.InvoiceItemId == 9004).DeliveredQty);
             Assert.Equal(coldAndFlu + 6, AppController.GetStockCard(3).SOH);
@@ -433,7 +502,7 @@ namespace Obtetix.Tests
             {
                 if (transfer.SaleId == 0)
                 {
-                    foreach (string[] line in new[] { new[] { "100101", "1", "1" }, new[] { "200311", "3", "2" } })
+                    foreach (string[] line in new[] { new[] { "100101", "1", "1" }, new[] { "200311", "3", "2" }, new[] { "100102", "1", "1" } })
                     {
                         ScreenDriver.Field<TextBox>(transfer, "tbProduct").Text = line[0];
                         ScreenDriver.Click(transfer, "btnFind");
@@ -472,9 +541,11 @@ namespace Obtetix.Tests
             Assert.StartsWith("Stock Transfer: The new SaleId for this Stock Transfer is: ", driver.Messages[1]);
             Assert.Equal("Finalise ?: Are you sure you want to Finalise the Stock Transfer?", driver.Messages[2]);
             Assert.Equal(driver.Messages[1], driver.Messages[3]);
-            Assert.Equal(2, resumedLines);
-            // Retail 430 less its 10% discount for a retail account; GST 188 a unit on 2 supplied.
+            Assert.Equal(3, resumedLines);
+            // Retail 430 less its 10% discount for a retail account, 560 less a flat 56; GST 188 a
+            // unit on 2 supplied.
             Assert.Equal(387, held.Single(l => l.Plu == "100101").Price);
+            Assert.Equal(504, held.Single(l => l.Plu == "100102").Price);
             Assert.Equal(376, held.Single(l => l.Plu == "200311").GstPaid);
             Assert.Equal(held.Select(l => l.GstPaid), resumed.Select(l => l.GstPaid));
             int saleId = int.Parse(driver.Messages[1].Split(' ').Last());
@@ -553,6 +624,18 @@ namespace Obtetix.Tests
             }
             Assert.Contains("extype=\"InvalidOperationException\"", logged);
             Assert.Contains("<message>" + message + "</message>", logged);
+
+            // With the server out of reach the log stays for the next send.
+            AppController.AppSettings.Settings["Port"] = HostFixture.FreePort().ToString();
+            try
+            {
+                ErrLogger.SendErrInfo();
+            }
+            finally
+            {
+                AppController.AppSettings.Settings["Port"] = host.Port.ToString();
+            }
+            Assert.True(File.Exists(log));
 
             ErrLogger.SendErrInfo();
             Assert.False(File.Exists(log));

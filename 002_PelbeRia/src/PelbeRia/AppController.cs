@@ -184,6 +184,8 @@ namespace PelbeRia
             success = (stockCard != null);
             if (success)
             {
+                if (frmStockCard != null)
+                    frmStockCard.Dispose();
                 frmStockCard = null;
                 if (frmStockCard == null)
                     success = GetReasonPrompt();

@@ -42,7 +42,7 @@ namespace PelbeRia
 		/// These initial values hold only until Read parses the dictionary; if Read fails part-way,
 		/// fields parsed before the failure take file values and the rest keep these.
 		/// </summary>
-		private bool displayNumericKeypad = true;
+		private bool displayNumericKeypad = false;
 		private bool addEveryItem = false;
 		private int stTakeOption = 2;
 		private StockTransferOptions transferOption = StockTransferOptions.PromptUser;	//add, replace or prompt user
@@ -179,12 +179,13 @@ namespace PelbeRia
 			// Defaults are loaded first, so keys missing from the file keep their default and keys
 			// present in the file overwrite them.
 			settings = GetDefaultSettings();
+			XmlTextReader	reader = null;
 
 			try
 			{
 				// A missing or unreadable file lands in the catch. Settings then still holds the
 				// defaults, and the typed fields keep their earlier values.
-				XmlTextReader	reader = new XmlTextReader(filePath);
+				reader = new XmlTextReader(filePath);
 				while (reader.Read())
 				{
 					// Get elements				
@@ -215,6 +216,10 @@ namespace PelbeRia
 			{
 				lastException = ex;
 				result = false;
+			}
+			finally
+			{
+				if (reader != null) reader.Close();
 			}
 
 			return result;

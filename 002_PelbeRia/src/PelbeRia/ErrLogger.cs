@@ -102,17 +102,15 @@ namespace PelbeRia
                         sReader = new StreamReader(fileName);
                         string errList = sReader.ReadToEnd();
                         sReader.Close();
-
-                        //Erase the contents of the error log file
-                        File.Delete(fileName);
                         sReader.Close();
                         sReader = null;
 
                         PhServiceMgr phSvcMgr = new PhServiceMgr();
                         phSvcMgr.CreateProxy(AppController.GetServiceURI());
 
-                        if (phSvcMgr != null) 
-                            phSvcMgr.SaveErrInfo(errList);
+                        //Erase the contents of the error log file once the server has them
+                        if (phSvcMgr != null && phSvcMgr.SaveErrInfo(errList))
+                            File.Delete(fileName);
                     }
                     catch (Exception)
                     {

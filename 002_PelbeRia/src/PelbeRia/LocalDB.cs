@@ -19,8 +19,8 @@ namespace PelbeRia
     {
         private SqlCeConnection con = null;
         /// <summary>
-        /// Every query reuses this command. GetCommand blanks its text but keeps any parameters and
-        /// transaction set on it earlier.
+        /// Every query reuses this command. GetCommand blanks its text but keeps any parameters set
+        /// on it earlier; StoreSuppliers takes its transaction off it again when done.
         /// </summary>
         private SqlCeCommand cmd = null;
 
@@ -145,6 +145,11 @@ namespace PelbeRia
                 // only on success.
                 if (trans != null) { trans.Rollback(); }
                 HandleError(ex);
+            }
+            finally
+            {
+                // The finished transaction must not stay on the shared command for the next query.
+                if (cmd != null) { cmd.Transaction = null; }
             }
 
             return count;

@@ -1146,6 +1146,7 @@ namespace PelbeRia
                 string IPs = string.Empty;
                 for (int i = 0; i < addr.Length; i++)
                 {
+                    if (IPs.Length > 0) IPs += ",";
                     IPs += addr[i].ToString();
                 }
                 myIP = IPs;

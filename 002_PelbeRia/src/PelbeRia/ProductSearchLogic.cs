@@ -73,7 +73,10 @@ namespace PelbeRia
                 stockId = AppController.FindStockByBarcode(searchValue);
                 WaitCursor.Show(false);
                 if (stockId == 0)
+                {
+                    unknownBarcode = true;
                     AppUtilC.MsgInfo("Nothing found by this Barcode.", "Find by Barcode.");
+                }
                 else if (stockId == -1)
                     AppController.ShowCommsError("Error retrieving stock card by barcode", "Find by barcode");
                 else

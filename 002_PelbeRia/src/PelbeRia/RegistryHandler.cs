@@ -83,6 +83,7 @@ namespace PelbeRia
             {
                 sb.AppendLine("REGEDIT4");
                 sb.AppendLine(ExportRegistry(key));
+                key.Close();
                 result = sb.ToString();
             }
             return result;
@@ -93,7 +94,7 @@ namespace PelbeRia
             string s = ExportRegistry(RootKey, SectionName);
             if (s != null)
             {
-                byte[] data = System.Text.Encoding.ASCII.GetBytes(s);
+                byte[] data = System.Text.Encoding.Default.GetBytes(s);
                 using (FileStream fs = new FileStream(FileName, FileMode.Create))
                 {
                     fs.Write(data, 0, data.Length);
@@ -230,8 +231,11 @@ namespace PelbeRia
 
            foreach (string subKeyName in key.GetSubKeyNames())
            {             
-               RegistryKey subKey = key.OpenSubKey(subKeyName);
-               sb.AppendLine(ExportRegistry(subKey));
+               using (RegistryKey subKey = key.OpenSubKey(subKeyName))
+               {
+                   if (subKey != null)
+                       sb.AppendLine(ExportRegistry(subKey));
+               }
            }
 
            result = sb.ToString();
@@ -276,7 +280,7 @@ namespace PelbeRia
             switch (valueType)
             {
                 case RegistryValueKind.String:
-                    sb.Append("\"" + (string)Value + "\"");
+                    sb.Append("\"" + ((string)Value).Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"");
                     break;
                 case RegistryValueKind.DWord:
                     sb.Append("dword:");
@@ -299,6 +303,10 @@ namespace PelbeRia
                 case RegistryValueKind.Binary:
                     sb.Append("hex:");
                     sb.Append(ConvertBinaryToString(Value, sb));
+                    break;
+                case RegistryValueKind.QWord:
+                    sb.Append("hex(b):");
+                    sb.Append(ConvertBinaryToString(BitConverter.GetBytes((long)Value), sb));
                     break;
                 default:
                     break;
@@ -382,7 +390,7 @@ namespace PelbeRia
             
             try
             {
-                objValue = RegKey.GetValue(ValueName);
+                objValue = RegKey.GetValue(ValueName, null, RegistryValueOptions.DoNotExpandEnvironmentNames);
             }
             catch (System.Exception err)
             {

@@ -242,6 +242,8 @@ namespace PelbeRia
                             AppController.ShowCommsError("Error reading invoice items", "Invoice Items");
 
                     }
+                    else
+                        AppController.ShowCommsError("Error reading invoice items", "Invoice Items");
                 }
                 else
                 {
@@ -349,11 +351,12 @@ namespace PelbeRia
             }
             else if (e.KeyChar == '\r')
             {
-                // Whitespace-only input loads nothing, but the Enter key is still swallowed; after
-                // a load the box is cleared for the next scan.
-                _tote = txtTote.Text.Trim();
-                if (_tote.Length > 0)
+                // Whitespace-only input loads nothing and keeps the last tote, but the Enter key is
+                // still swallowed; after a load the box is cleared for the next scan.
+                string tote = txtTote.Text.Trim();
+                if (tote.Length > 0)
                 {
+                    _tote = tote;
                     LoadInvoices(_tote, true);
                     PopulateInvoices();
                     txtTote.Text = string.Empty;

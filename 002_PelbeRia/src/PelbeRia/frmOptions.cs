@@ -223,6 +223,7 @@ namespace PelbeRia
             if (view == SettingsView.ShowAllSettings || view == SettingsView.DoNotShowConSettings)
             {
                 this.chk1.CheckStateChanged += new EventHandler(chk1_CheckStateChanged);
+                chk1_CheckStateChanged(this.chk1, EventArgs.Empty);
             }
 
             if (view == SettingsView.ShowAllSettings || view == SettingsView.ShowOnlyConSettings)
@@ -269,7 +270,7 @@ namespace PelbeRia
             if (portValue == 0)
             {
                 this.errPortNotify.Visible = true;
-                this.txtPort.Focus();
+                if (!invalidFieldSelected) this.txtPort.Focus();
                 if (!invalidFieldSelected)
                     invalidFieldSelected = true;
                 b = false;
@@ -278,7 +279,7 @@ namespace PelbeRia
             if (string.IsNullOrEmpty(this.txtService.Text.Trim()))
             {
                 this.errServiceNotify.Visible = true;
-                this.txtService.Focus();
+                if (!invalidFieldSelected) this.txtService.Focus();
                 if (!invalidFieldSelected)
                     invalidFieldSelected = true;
                 b = false;
@@ -287,7 +288,7 @@ namespace PelbeRia
             if (string.IsNullOrEmpty(this.txtEndpoint.Text.Trim()))
             {
                 this.errEndpointNotify.Visible = true;
-                this.txtEndpoint.Focus();
+                if (!invalidFieldSelected) this.txtEndpoint.Focus();
                 if (!invalidFieldSelected)
                     invalidFieldSelected = true;
                 b = false;
@@ -354,7 +355,7 @@ namespace PelbeRia
                 AppController.AppSettings.Settings["Server"] = this.txtServer.Text.Trim();
                 AppController.AppSettings.Settings["Port"] = this.txtPort.Text.Trim();
                 AppController.AppSettings.Settings["Service"] = this.txtService.Text.Trim();
-                AppController.AppSettings.Settings["Endpoint"] = this.txtEndpoint.Text;
+                AppController.AppSettings.Settings["Endpoint"] = this.txtEndpoint.Text.Trim();
 
                 int st_new = 2;
                 if (this.rbtnAddToSOH.Checked)

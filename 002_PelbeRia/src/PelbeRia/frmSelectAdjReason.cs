@@ -181,13 +181,13 @@ namespace PelbeRia
 			qty = qtyAftet - qtyBefore;
 			lblTitle1.Text = "Stock Ajustment for ";
 			lblTitle2.Text = AppController.stockCard.TradeName;
-			// Both cost values are divided by 100M before currency formatting. For example, qty -3
-			// and Cost 250 give a total of -750 / 100 = -7.50 in the current culture's currency
-			// format.
+			// The real cost, which the adjustment is posted at, is divided by 100M before currency
+			// formatting. For example, qty -3 and RealCost 250 give a total of -750 / 100 = -7.50 in
+			// the current culture's currency format.
 			lblTitle3.Text = string.Format(
 				"{0} @ {1:c} = {2:c}", qty, 
 				AppController.stockCard.RealCost			/ 100M,
-				AppController.stockCard.Cost * qty	/ 100M);
+				AppController.stockCard.RealCost * qty	/ 100M);
 
 			// The placeholder has id 0 and sits at index 0, so the list never opens on a real
 			// reason; the Closing handler treats index 0 as "nothing chosen".

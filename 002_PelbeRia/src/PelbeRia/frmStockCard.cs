@@ -1195,6 +1195,7 @@ namespace PelbeRia
                     if (bRet)
                     {
                         bRet = AppController.AddStockAdjustment(soh_old, AppController.stockCard.SOH, reasonId, reasonText, AppController.stockCard.StockId, AppController.stockCard.RealCost);
+                        if (bRet) soh_old = AppController.stockCard.SOH;
                     }
                 }
                 if (bRet && retail_old != stockCard.Retail)
@@ -1225,7 +1226,7 @@ namespace PelbeRia
                 else
                     updated = true;
             }
-            return result;
+            return result && bRet;
         }
 
         /// <summary>
@@ -1546,12 +1547,12 @@ namespace PelbeRia
                     m_previousBarcode = "";
                     if (m_sohChanged)
                     {
-                        //maximum 32 767 in count 
-                        if (!AppController.AddStockAdjustment(soh_old, System.Convert.ToInt16(txtSOH.Text), 2, "Count.", AppController.stockCard.StockId, AppController.stockCard.RealCost))
+                        decimal soh = System.Convert.ToDecimal(txtSOH.Text);
+                        if (!AppController.AddStockAdjustment(soh_old, soh, 2, "Count.", AppController.stockCard.StockId, AppController.stockCard.RealCost))
                         {
                             AppController.ShowCommsError("Error saving SOH", "Saving SOH");
                         }
-                        else { m_sohChanged = false; }
+                        else { m_sohChanged = false; soh_old = soh; }
                     }
                 }
                 else
@@ -1580,7 +1581,7 @@ namespace PelbeRia
                     // search item
                     int stockId = 0;
 
-                    m_barCode = m_barCode.PadLeft(13, '0');    //Fix for pad barcode to 13 digits long.
+                    if (m_barCode.Length != 6) m_barCode = m_barCode.PadLeft(13, '0');    //Fix for pad barcode to 13 digits long; 6 digits are a PLU.
 
                     WaitCursor.Show(true);
                     if (AppUtilC.IsNumeric(m_barCode) && m_barCode.Length == 6)
@@ -1595,10 +1596,13 @@ namespace PelbeRia
                     }
                     if (stockId != 0)
                     {
-                        // item found
-                        AppController.stockCard = AppController.GetStockCard(stockId);
-                        Init();
+                        // item found; unsaved changes of this card are dropped only when the user agrees, as on Exit
                         WaitCursor.Show(false);
+                        if (!isModified || AppUtilC.DlgConfirm("You have modified this stock card.\r\nAre you sure you want to close it without saving?", "Stock card", false))
+                        {
+                            AppController.stockCard = AppController.GetStockCard(stockId);
+                            Init();
+                        }
                     }
                     else
                     {

@@ -124,6 +124,7 @@ namespace PelbeRia
             {
                 height = m_OriginalPanelHeight;
             }
+            Height = height;
         }
     }
 }

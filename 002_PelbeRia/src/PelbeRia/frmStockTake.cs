@@ -828,6 +828,7 @@ namespace PelbeRia
 				{
 					m_barCodeScanning = false;
 					txtSearch.Text = m_barCode;
+					m_barCode = "";
 				}
 
 				EnterPressed();

@@ -277,7 +277,7 @@ namespace PelbeRia
         /// sums the new quantities with an existing line's, PromptUser asks when the PLU is already
         /// present, and any other option replaces the line. For example, 2 supplied already plus 3
         /// entered under AddToQuantities gives 5, and those 5 are checked against SOH. Any
-        /// exception inside the try is swallowed and nothing is added.
+        /// exception inside the try is shown and nothing is added.
         /// </summary>
         private void AddStockTransferItem(StockCard stockCardItem)
         {
@@ -336,6 +336,7 @@ namespace PelbeRia
             }
             catch (Exception ex)
             {
+                AppController.ShowError(ex, "Error adding the item");
             }
         }
 
@@ -529,7 +530,7 @@ namespace PelbeRia
                                 if (stockCardItem.Retail != 0)
                                 {
                                     int discountConvertedToInt = Int32.Parse(discountValue);
-                                    discountPercentage = (decimal)((discountConvertedToInt / stockCardItem.Retail) * 100);
+                                    discountPercentage = (decimal)discountConvertedToInt / stockCardItem.Retail * 100;
                                 }
                             }
 

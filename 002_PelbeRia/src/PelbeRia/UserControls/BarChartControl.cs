@@ -60,6 +60,7 @@ namespace PelbeRia.UserControls
                 chartbmp.Dispose();
             chartbmp = null;
             points.Clear();
+            bars = null;
             r = new Random(DateTime.Now.Millisecond);
         }//Clear
         //***************************************************************************
@@ -99,6 +100,7 @@ namespace PelbeRia.UserControls
                 //x
                  gr.DrawLine(pen, ClientRectangle.Left, ClientRectangle.Bottom - LabelHeight,
                                  ClientRectangle.Right, ClientRectangle.Bottom - LabelHeight);
+                pen.Dispose();
 
 
                 DrawBars(gr);    
@@ -144,7 +146,8 @@ namespace PelbeRia.UserControls
                     //draw border
                     Color col = GetDarkerColor(bar.BarColor, 100);
 
-                    gr.DrawRectangle(new Pen(col, 1), rect);
+                    using (Pen border = new Pen(col, 1))
+                        gr.DrawRectangle(border, rect);
 
                     //Draw label                    
                     DrawLabel(gr, bar);
@@ -164,18 +167,21 @@ namespace PelbeRia.UserControls
                                     ClientRectangle.Bottom - bar.Height - 44, 
                                     bar.Width + Hspacing + Hspacing,
                                     LabelHeight);
+            SolidBrush textBrush = new SolidBrush(ForeColor);
             gr.DrawString(bar.Caption,
                           labelFont,
-                          new SolidBrush(ForeColor),
+                          textBrush,
                           rect,
                           sf);
             //Draw x label
             rect = new Rectangle(bar.X, ClientRectangle.Bottom - LabelHeight, bar.Width + Hspacing + Hspacing, LabelHeight);
             gr.DrawString(bar.LabelX,
                           labelFont,
-                          new SolidBrush(ForeColor),
+                          textBrush,
                           rect,
                           sf);
+            textBrush.Dispose();
+            sf.Dispose();
                         
         }//DrawLabel
         //***************************************************************************

@@ -48,8 +48,9 @@ namespace PelbeRia.UserControls
 			if (this.Text.Length>0)
 			{
 				SizeF s = e.Graphics.MeasureString(this.Text, this.Font);
+				using (SolidBrush brush = new SolidBrush(ForeColor))
 				e.Graphics.DrawString(this.Text,
-						this.Font, new SolidBrush(ForeColor), 
+						this.Font, brush, 
 						(this.ClientSize.Width - s.Width)/2,
 						(this.ClientSize.Height - s.Height)/2
 					);
