@@ -47,6 +47,11 @@ namespace Obtetix.Tests
             string closedPort = HostFixture.FreePort().ToString();
             AppController.AppSettings.Settings["Port"] = closedPort;
             Assert.False(AppController.CheckServiceConnection());
+            using (var main = new frmMain(new string[0]))
+            {
+                Call(main, "frmMain_Load", main, EventArgs.Empty);
+                Assert.False((bool)Call(main, "CheckForUpdates"));
+            }
 
             using (var form = new frmSettings())
             {
@@ -137,6 +142,27 @@ namespace Obtetix.Tests
             Assert.Equal("kept before the install", File.ReadAllText(copy));
             Assert.False(File.Exists(original));
             Assert.False(File.Exists(updatesVer));
+
+            // A component whose action before the install fails is not installed and stays pending.
+            pending.InstallComponents[0] = new InstallComponent
+            {
+                ComponentName = "Startup", FileName = "Startup.cab", EndToInstallSpecified = true, SizeSpecified = true,
+                Size = (int)new FileInfo(Path.Combine(host.UpdatesDir, "Startup.cab")).Length,
+                Actions = new[] { new ActionItem { Before = true, BeforeSpecified = true, Command = "copy=" + original + "," + copy + ".2" } },
+            };
+            using (Stream stream = File.Create(updatesVer))
+            {
+                new XmlSerializer(typeof(ClientVersion)).Serialize(stream, pending);
+            }
+            int logged = File.ReadAllText(WceloadLog).Length;
+            using (var form = new frmMain(new string[0]))
+            {
+                Call(form, "frmMain_Load", form, EventArgs.Empty);
+                Assert.False((bool)Call(form, "resumePendingUpdates"));
+            }
+            Assert.DoesNotContain("/noui /silent " + Path.Combine(HostFixture.BinDir, "Downloads", "Startup.cab"), File.ReadAllText(WceloadLog).Substring(logged));
+            Assert.True(File.Exists(updatesVer));
+            File.Delete(updatesVer);
         }
 
         [Fact]

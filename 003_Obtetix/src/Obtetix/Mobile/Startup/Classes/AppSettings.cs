@@ -73,10 +73,11 @@ namespace Obtetix.Mobile.Startup.Classes
         {
             bool result = true;
             this.settings = GetDefaultSettings();
+            XmlTextReader reader = null;
 
             try
             {
-                XmlTextReader reader =
+                reader =
                         new XmlTextReader(this.filePath);
                 reader.XmlResolver = null;
                 while (reader.Read())
@@ -96,6 +97,10 @@ namespace Obtetix.Mobile.Startup.Classes
             {
                 this.lastException = lastException;
                 result = false;
+            }
+            finally
+            {
+                if (reader != null) reader.Close();
             }
             return result;
         }

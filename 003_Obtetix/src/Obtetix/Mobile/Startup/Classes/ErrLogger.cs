@@ -131,18 +131,16 @@ namespace Obtetix.Mobile.Startup.Classes
                         srErr = new StreamReader(codebase);
                         string sErrInfolistMsg = srErr.ReadToEnd();
                         srErr.Close();
-
-                        // Delete the file contents.
-                        File.Delete(codebase);
                         srErr.Close();
                         srErr = null;
 
                         // Call a web service for updating error info into event log.
                         ServiceMgr errServiceMgr = new ServiceMgr();
                         errServiceMgr.CreateProxy(AppController.GetServiceURI());
-                        if (errServiceMgr != null)
+                        // Delete the file contents once the service has them.
+                        if (errServiceMgr != null && errServiceMgr.SaveErrInfo(sErrInfolistMsg))
                         {
-                            errServiceMgr.SaveErrInfo(sErrInfolistMsg);
+                            File.Delete(codebase);
                         }
                     }
                     catch

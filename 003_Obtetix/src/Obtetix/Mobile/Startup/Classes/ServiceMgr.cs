@@ -120,7 +120,11 @@ namespace Obtetix.Mobile.Startup.Classes
 
                 retVal = updateService.SaveErrInfo(einfo);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                HandleException(ex);
+                retVal = false;
+            }
 
             return retVal;
         }
@@ -187,6 +191,7 @@ namespace Obtetix.Mobile.Startup.Classes
                 string IPs = string.Empty;
                 for (int i = 0; i < addr.Length; i++)
                 {
+                    if (IPs.Length > 0) IPs += ",";
                     IPs += addr[i].ToString();
                 }
                 myIP = IPs;

@@ -303,7 +303,7 @@ namespace Obtetix.Mobile.Startup.Forms
                 }
             }
             else
-                retVal = true;
+                retVal = AppController.GetCommException() == null;
 
             return retVal;
         }
@@ -383,9 +383,12 @@ namespace Obtetix.Mobile.Startup.Forms
                             }
                         }
 
-                        //Install
-                        string fullPath = Path.Combine(downloadPath, item.FileName);
-                        finalRet = this.installCab(fullPath, item.ComponentName, item.EndToInstall);
+                        //Install, only when the actions before it worked
+                        if (finalRet)
+                        {
+                            string fullPath = Path.Combine(downloadPath, item.FileName);
+                            finalRet = this.installCab(fullPath, item.ComponentName, item.EndToInstall);
+                        }
                     }
 
                     if (finalRet)
@@ -707,6 +710,7 @@ namespace Obtetix.Mobile.Startup.Forms
                             {
                                 finalRet = false;
                             }
+                            frm.Dispose();
                         }
                         else
                             finalRet = false;
