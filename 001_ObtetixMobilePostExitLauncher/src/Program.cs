@@ -47,8 +47,9 @@ namespace Obtetix.Mobile.PostExitLauncher
                 runInstallation(installFile);
                 runFile(fileToRun);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Console.Error.WriteLine(ex.Message);
                 return;
             }
             finally
