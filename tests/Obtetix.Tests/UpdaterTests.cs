@@ -125,16 +125,19 @@ namespace Obtetix.Tests
                 },
             };
             string updatesVer = Path.Combine(HostFixture.BinDir, "updates.ver");
-            using (Stream stream = File.Create(updatesVer))
+            Func<bool> resume = () =>
             {
-                new XmlSerializer(typeof(ClientVersion)).Serialize(stream, pending);
-            }
-
-            using (var form = new frmMain(new string[0]))
-            {
-                Call(form, "frmMain_Load", form, EventArgs.Empty);
-                Assert.True((bool)Call(form, "resumePendingUpdates"));
-            }
+                using (Stream stream = File.Create(updatesVer))
+                {
+                    new XmlSerializer(typeof(ClientVersion)).Serialize(stream, pending);
+                }
+                using (var form = new frmMain(new string[0]))
+                {
+                    Call(form, "frmMain_Load", form, EventArgs.Empty);
+                    return (bool)Call(form, "resumePendingUpdates");
+                }
+            };
+            Assert.True(resume());
 
             string downloaded = Path.Combine(HostFixture.BinDir, "Downloads", "PelbeRia.cab");
             Assert.Equal(File.ReadAllBytes(Path.Combine(host.UpdatesDir, "PelbeRia.cab")), File.ReadAllBytes(downloaded));
@@ -150,16 +153,8 @@ namespace Obtetix.Tests
                 Size = (int)new FileInfo(Path.Combine(host.UpdatesDir, "Startup.cab")).Length,
                 Actions = new[] { new ActionItem { Before = true, BeforeSpecified = true, Command = "copy=" + original + "," + copy + ".2" } },
             };
-            using (Stream stream = File.Create(updatesVer))
-            {
-                new XmlSerializer(typeof(ClientVersion)).Serialize(stream, pending);
-            }
             int logged = File.ReadAllText(WceloadLog).Length;
-            using (var form = new frmMain(new string[0]))
-            {
-                Call(form, "frmMain_Load", form, EventArgs.Empty);
-                Assert.False((bool)Call(form, "resumePendingUpdates"));
-            }
+            Assert.False(resume());
             Assert.DoesNotContain("/noui /silent " + Path.Combine(HostFixture.BinDir, "Downloads", "Startup.cab"), File.ReadAllText(WceloadLog).Substring(logged));
             Assert.True(File.Exists(updatesVer));
             File.Delete(updatesVer);
