@@ -78,9 +78,7 @@ namespace Obtetix.Mobile.PostExitLauncher
 
         private static int getProcessId()
         {
-            int processId = 0;
-            processId = ProcessHelper.GetCurrentProcessID();
-            return processId;
+            return ProcessHelper.GetCurrentProcessID();
         }
     }
 }
