@@ -23,8 +23,8 @@ namespace Obtetix.Mobile.Startup.Classes
                     Type objType = obj.GetType();
                     using (FileStream fs = new FileStream(fileName, FileMode.Create))
                     {
-                        XmlSerializer XPOC = new XmlSerializer(objType);
-                        XPOC.Serialize(fs, obj);
+                        XmlSerializer serializer = new XmlSerializer(objType);
+                        serializer.Serialize(fs, obj);
                         fs.Flush();
                         fs.Close();
                     }
@@ -56,8 +56,8 @@ namespace Obtetix.Mobile.Startup.Classes
                     using (FileStream fs = new FileStream(fileName, FileMode.Open))
                     {
 
-                        XmlSerializer XTRP = new XmlSerializer(objType);
-                        persistedObject = XTRP.Deserialize(fs);
+                        XmlSerializer serializer = new XmlSerializer(objType);
+                        persistedObject = serializer.Deserialize(fs);
                         fs.Close();
                     }
                     outputObject = persistedObject;
