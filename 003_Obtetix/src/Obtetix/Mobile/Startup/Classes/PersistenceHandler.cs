@@ -46,7 +46,7 @@ namespace Obtetix.Mobile.Startup.Classes
         /// <returns></returns>
         public static object LoadfromDisk(Object obj, string fileName)
         {
-            Object outputObject = null, persistedObject = null;
+            Object outputObject = null;
             try
             {
                 if (obj != null)
@@ -57,10 +57,9 @@ namespace Obtetix.Mobile.Startup.Classes
                     {
 
                         XmlSerializer serializer = new XmlSerializer(objType);
-                        persistedObject = serializer.Deserialize(fs);
+                        outputObject = serializer.Deserialize(fs);
                         fs.Close();
                     }
-                    outputObject = persistedObject;
                 }
             }
             catch (Exception)
