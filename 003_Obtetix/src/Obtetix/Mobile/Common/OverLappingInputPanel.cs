@@ -5,28 +5,28 @@ namespace Obtetix.Mobile.Common
     public static class OverLappingInputPanel
     {
 
-        static int oldrest = 0;
+        static int shiftedBy = 0;
 
         static int oldheight = 0;
 
         static int oldtop = 0;
 
-        static Control isFocused;
+        static Control focusedControl;
 
-        public static void Inputpanel(Control.ControlCollection controls, bool SIDExpended, int Visualdesktopheight)
+        public static void Inputpanel(Control.ControlCollection controls, bool sipExpanded, int visibleDesktopHeight)
         {
             try
             {
                 if (controls != null)
                 {
-                    if (SIDExpended == true)
+                    if (sipExpanded == true)
                     {
                         foreach (Control c in controls)
                         {
                             if (c.Focused)
                             {
-                                isFocused = c;
-                                int delta = (Visualdesktopheight - (c.Top + c.Height));
+                                focusedControl = c;
+                                int delta = (visibleDesktopHeight - (c.Top + c.Height));
                                 if (delta < 0)
                                 {
                                     foreach (Control d in controls)
@@ -34,14 +34,14 @@ namespace Obtetix.Mobile.Common
                                         d.Top = d.Top + delta;
 
                                     }
-                                    oldrest = delta;
+                                    shiftedBy = delta;
                                 }
 
-                                if (c.Height > Visualdesktopheight)
+                                if (c.Height > visibleDesktopHeight)
                                 {
                                     oldtop = c.Top;
                                     oldheight = c.Height;
-                                    c.Height = Visualdesktopheight;
+                                    c.Height = visibleDesktopHeight;
                                     c.Top = 0;
                                 }
                             }
@@ -54,22 +54,22 @@ namespace Obtetix.Mobile.Common
                     {
                         if (oldheight != 0)
                         {
-                            isFocused.Top = oldtop;
-                            isFocused.Height = oldheight;
+                            focusedControl.Top = oldtop;
+                            focusedControl.Height = oldheight;
                             oldheight = 0;
                         }
                         foreach (Control c in controls)
                         {
-                            c.Top = c.Top + ((-1) * oldrest);
+                            c.Top = c.Top + ((-1) * shiftedBy);
                         }
-                        oldrest = 0;
+                        shiftedBy = 0;
                     }
                 }
             }
             catch
             {
                 //Cleanup this compromise 
-                oldrest = 0;
+                shiftedBy = 0;
                 controls = null;
             }
         }
