@@ -15,13 +15,13 @@ namespace Obtetix.Mobile.Startup.Classes
         /// <returns>True if user selects yes</returns>
         public static bool DlgConfirm(string msg, string title, bool defyes)
         {
-            bool flag = false;
+            bool confirmed = false;
 
             if (MessageBox.Show(msg, title, MessageBoxButtons.YesNo, MessageBoxIcon.Question, defyes ? MessageBoxDefaultButton.Button1 : MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
-                flag = true;
+                confirmed = true;
             }
-            return flag;
+            return confirmed;
         }
 
         /// <summary>
@@ -67,7 +67,7 @@ namespace Obtetix.Mobile.Startup.Classes
         /// </summary>
         public static bool TryParseInt(string txt)
         {
-            bool flag = true;
+            bool parsed = true;
 
             try
             {
@@ -75,23 +75,23 @@ namespace Obtetix.Mobile.Startup.Classes
             }
             catch
             {
-                flag = false;
+                parsed = false;
             }
-            return flag;
+            return parsed;
         }
 
         public static bool TryParseMoney(string txt)
         {
-            bool flag = true;
+            bool parsed = true;
             try
             {
                 decimal.Parse(txt, System.Globalization.NumberStyles.Currency);
             }
             catch
             {
-                flag = false;
+                parsed = false;
             }
-            return flag;
+            return parsed;
         }
 
         /// <summary>
@@ -99,18 +99,18 @@ namespace Obtetix.Mobile.Startup.Classes
         /// </summary>
         public static bool IsNumeric(string str)
         {
-            bool flag = true;
+            bool numeric = true;
 
             for (var i = 0; i < str.Length; i++)
             {
                 if (!Char.IsDigit(str[i]))
                 {
-                    flag = false;
+                    numeric = false;
                     break;
                 }
             }
 
-            return flag;
+            return numeric;
         }
 
         /// <summary>
