@@ -32,10 +32,7 @@ namespace Obtetix.Mobile.Startup.Classes
         /// <returns>DialogResult</returns>
         public static DialogResult DlgConfirmYesNo(string msg, string title)
         {
-            DialogResult result;
-
-            result = MessageBox.Show(msg, title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
-            return result;
+            return MessageBox.Show(msg, title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
         }
 
         /// <summary>
