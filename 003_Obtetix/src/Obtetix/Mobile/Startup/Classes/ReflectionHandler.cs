@@ -58,17 +58,17 @@ namespace Obtetix.Mobile.Startup.Classes
                     loadAssembly();
 
                 // get type of class to launch
-                Type t = m_ass.GetType(m_appClass);
-                if (t != null)
+                Type appType = m_ass.GetType(m_appClass);
+                if (appType != null)
                 {
                     // create an instance
-                    object o = Activator.CreateInstance(t);
+                    object app = Activator.CreateInstance(appType);
 
                     // get the method to call
-                    MethodInfo info = t.GetMethod(m_method);
+                    MethodInfo info = appType.GetMethod(m_method);
 
                     // launch the method
-                    info.Invoke(o, null);
+                    info.Invoke(app, null);
                 }
             }
             catch (Exception ex)
