@@ -31,8 +31,7 @@ namespace Obtetix.Mobile.Startup.Classes
         private static string GetFilePath()
         {
             string codebase = Assembly.GetExecutingAssembly().Location;
-            codebase = Path.GetDirectoryName(codebase) + "\\" + "ErrorLog.xml";
-            return codebase;
+            return Path.GetDirectoryName(codebase) + "\\" + "ErrorLog.xml";
         }
 
         /// <summary>
