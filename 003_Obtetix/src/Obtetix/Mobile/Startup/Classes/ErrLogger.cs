@@ -49,15 +49,15 @@ namespace Obtetix.Mobile.Startup.Classes
                     #region Write the fault info.
 
                     Exception ex = (Exception)stateInfo;
-                    string codebase = GetFilePath();
+                    string errorLogPath = GetFilePath();
 
-                    if (File.Exists(codebase))
+                    if (File.Exists(errorLogPath))
                     {
-                        fs = new FileStream(codebase, FileMode.Append, FileAccess.Write);
+                        fs = new FileStream(errorLogPath, FileMode.Append, FileAccess.Write);
                     }
                     else
                     {
-                        fs = new FileStream(codebase, FileMode.Create, FileAccess.Write);
+                        fs = new FileStream(errorLogPath, FileMode.Create, FileAccess.Write);
                     }
 
                     XmlWriterSettings xmlSettings = new XmlWriterSettings();
@@ -69,15 +69,15 @@ namespace Obtetix.Mobile.Startup.Classes
                     //
                     // Write elements in the err info.
                     //
-                    int nIndex = ex.GetType().FullName.LastIndexOf('.');
+                    int lastDot = ex.GetType().FullName.LastIndexOf('.');
                     string extype;
-                    if (nIndex == -1)
+                    if (lastDot == -1)
                     {
                         extype = ex.GetType().FullName;
                     }
                     else
                     {
-                        extype = ex.GetType().FullName.Substring(nIndex + 1);
+                        extype = ex.GetType().FullName.Substring(lastDot + 1);
                     }
                     xmlWriter.WriteAttributeString("date", DateTime.Now.ToString());
                     xmlWriter.WriteAttributeString("computer", AppController.serviceMgr.GetMachineName());
@@ -119,16 +119,16 @@ namespace Obtetix.Mobile.Startup.Classes
         public static void SendErrInfo()
         {
             StreamReader srErr = null;
-            string codebase = GetFilePath();
-            if (File.Exists(codebase))
+            string errorLogPath = GetFilePath();
+            if (File.Exists(errorLogPath))
             {
                 lock (typeof(ErrLogger))
                 {
                     try
                     {
                         // Read the all the Err info.
-                        srErr = new StreamReader(codebase);
-                        string sErrInfolistMsg = srErr.ReadToEnd();
+                        srErr = new StreamReader(errorLogPath);
+                        string errorLog = srErr.ReadToEnd();
                         srErr.Close();
                         srErr.Close();
                         srErr = null;
@@ -137,9 +137,9 @@ namespace Obtetix.Mobile.Startup.Classes
                         ServiceMgr errServiceMgr = new ServiceMgr();
                         errServiceMgr.CreateProxy(AppController.GetServiceURI());
                         // Delete the file contents once the service has them.
-                        if (errServiceMgr != null && errServiceMgr.SaveErrInfo(sErrInfolistMsg))
+                        if (errServiceMgr != null && errServiceMgr.SaveErrInfo(errorLog))
                         {
-                            File.Delete(codebase);
+                            File.Delete(errorLogPath);
                         }
                     }
                     catch
