@@ -60,7 +60,6 @@ namespace Obtetix.Mobile.Startup.Classes
         }
         public static ClientVersion CheckForUpdates(string currentVersion)
         {
-            ClientVersion retVal = null;
             if (serviceMgr == null)
             {
                 serviceMgr = new ServiceMgr();
@@ -75,22 +74,18 @@ namespace Obtetix.Mobile.Startup.Classes
                 version = "00.00.00.00";
             }
 
-            retVal = serviceMgr.GetUpdates(version, Environment2.OSVersion.Version.Major); 
-
-            return retVal;
+            return serviceMgr.GetUpdates(version, Environment2.OSVersion.Version.Major);
         }
 
         public static bool DownloadFile(string fileName, int fileSize, string fullPath)
         {
-            bool retVal = false;
             if (serviceMgr == null)
             {
                 serviceMgr = new ServiceMgr();
             }
             string returnedFile = serviceMgr.DownloadFile(fileName, fileSize, fullPath);
              
-            retVal = (returnedFile == fullPath);
-            return retVal;
+            return (returnedFile == fullPath);
         }
 
         public static void ClearAll()
@@ -164,14 +159,12 @@ namespace Obtetix.Mobile.Startup.Classes
         {
             string uri = "http://{0}:{1}/{2}/{3}";
 
-            string retVal;
-            retVal = string.Format(
+            return string.Format(
                 uri,
                 AppController.appSettings.Settings["Server"],
                 AppController.appSettings.Settings["Port"],
                 AppController.appSettings.Settings["Service"],
                 AppController.appSettings.Settings["Endpoint"]);
-            return retVal;
         }
     }
 }
