@@ -140,7 +140,7 @@ namespace Obtetix.Mobile.Startup.Classes
             Type tp = ex.GetType();
             strB.Append("\r\n\r\nException type");
             strB.Append(":\r\n");
-            strB.Append(tp.FullName.ToString());
+            strB.Append(tp.FullName);
 
             frmErrInfo.ShowForm(strB.ToString());
         }
