@@ -111,38 +111,38 @@ namespace Obtetix.Mobile.Startup.Classes
 
         public static void ShowError(Exception ex, string msg)
         {
-            StringBuilder strB = new StringBuilder(msg);
-            strB.Append(":\r\n");
+            StringBuilder errorText = new StringBuilder(msg);
+            errorText.Append(":\r\n");
             
             if(ex is CFFaultException)
             {
                 CFFaultException faultEx = ex as CFFaultException;
-                ServiceFault serviceFlt = FaultSerializer.Deserialize(faultEx);
-                if (serviceFlt != null)
+                ServiceFault serviceFault = FaultSerializer.Deserialize(faultEx);
+                if (serviceFault != null)
                 {
-                    strB.Append("Code:");
-                    strB.Append(serviceFlt.FaultCode);
-                    strB.Append("\r\nFault:");
-                    strB.Append(serviceFlt.FaultString);
+                    errorText.Append("Code:");
+                    errorText.Append(serviceFault.FaultCode);
+                    errorText.Append("\r\nFault:");
+                    errorText.Append(serviceFault.FaultString);
                     
-                    if (serviceFlt.Detail != null && serviceFlt.Detail.Count > 0)
+                    if (serviceFault.Detail != null && serviceFault.Detail.Count > 0)
                     {
-                        strB.Append("\r\nMessage:");
-                        strB.Append(FaultSerializer.Deserialize(faultEx).Detail[0].Message);
+                        errorText.Append("\r\nMessage:");
+                        errorText.Append(FaultSerializer.Deserialize(faultEx).Detail[0].Message);
                     }
                 }
             }
             else
             {
-                strB.Append(ex.Message);
+                errorText.Append(ex.Message);
             }
 
-            Type tp = ex.GetType();
-            strB.Append("\r\n\r\nException type");
-            strB.Append(":\r\n");
-            strB.Append(tp.FullName);
+            Type exceptionType = ex.GetType();
+            errorText.Append("\r\n\r\nException type");
+            errorText.Append(":\r\n");
+            errorText.Append(exceptionType.FullName);
 
-            frmErrInfo.ShowForm(strB.ToString());
+            frmErrInfo.ShowForm(errorText.ToString());
         }
 
         public static Exception GetCommException()
@@ -157,10 +157,10 @@ namespace Obtetix.Mobile.Startup.Classes
         
         internal static string GetServiceURI()
         {
-            string uri = "http://{0}:{1}/{2}/{3}";
+            string uriFormat = "http://{0}:{1}/{2}/{3}";
 
             return string.Format(
-                uri,
+                uriFormat,
                 AppController.appSettings.Settings["Server"],
                 AppController.appSettings.Settings["Port"],
                 AppController.appSettings.Settings["Service"],
