@@ -11,7 +11,7 @@ namespace Obtetix.Mobile.Startup.Classes
         private Exception lastException;
         private bool recreateProxy;
         private string myIP;
-        private string myMachineMame;
+        private string myMachineName;
         private string serverAddress;
 
         public Exception LastException
@@ -81,19 +81,19 @@ namespace Obtetix.Mobile.Startup.Classes
 
             CheckProxyObject();
             string retVal = null;
-            byte[] Apk = null;
+            byte[] fileData = null;
             CheckProxyObject();
             try
             {
-                Apk = updateService.DownloadFile(fileName);
-                if (Apk.Length != fileSize)
+                fileData = updateService.DownloadFile(fileName);
+                if (fileData.Length != fileSize)
                 {
                     throw new Exception("File Size dowloaded does not match expected file size."); 
                 }
 
                 using (System.IO.FileStream fs = new System.IO.FileStream(fullPath, System.IO.FileMode.Create))
                 {
-                    fs.Write(Apk, 0, Apk.Length);
+                    fs.Write(fileData, 0, fileData.Length);
                     fs.Flush();
                     fs.Close();
                 }
@@ -174,11 +174,11 @@ namespace Obtetix.Mobile.Startup.Classes
 
         internal string GetMachineName()
         {
-            if (myMachineMame == null)
+            if (myMachineName == null)
             {
-                myMachineMame = Dns.GetHostName();
+                myMachineName = Dns.GetHostName();
             }
-            return myMachineMame;
+            return myMachineName;
         }
 
         internal string GetMyIP()
