@@ -52,9 +52,9 @@ namespace Obtetix.Mobile.Startup.Forms
             AppController.ClearAll();
 
             //re-start the main application
-            ReflectionHandler h = ReflectionHandler.Instance;
-            h.LaunchApp();
-            h = null;
+            ReflectionHandler handler = ReflectionHandler.Instance;
+            handler.LaunchApp();
+            handler = null;
 
             Application.Exit();
             this.Close();
@@ -92,8 +92,8 @@ namespace Obtetix.Mobile.Startup.Forms
             bool retVal = false;
 
             this.showProgress("Needs to restart", UpdaterActions.Comment);
-            bool launchSelfUpdater=this.extractLauncher();
-            if (launchSelfUpdater)
+            bool launcherExtracted=this.extractLauncher();
+            if (launcherExtracted)
             {
                 string exeFileName = Path.Combine(m_appPath, "ExternalAppLauncher.exe");
 
@@ -127,7 +127,7 @@ namespace Obtetix.Mobile.Startup.Forms
         {
             bool retVal=false;
             const string exeName="ExternalAppLauncher.exe";
-            string assemblyName = "Obtetix.Mobile.Startup.ExternalExe." + exeName;
+            string resourceName = "Obtetix.Mobile.Startup.ExternalExe." + exeName;
 
             string fullPath = Path.Combine(m_appPath, exeName);
             FileInfo fInfo = new FileInfo(fullPath);
@@ -140,18 +140,18 @@ namespace Obtetix.Mobile.Startup.Forms
 
             string[] resources = Assembly.GetExecutingAssembly().GetManifestResourceNames();
 
-            using (Stream sr = Assembly.GetExecutingAssembly().GetManifestResourceStream(assemblyName))
+            using (Stream resource = Assembly.GetExecutingAssembly().GetManifestResourceStream(resourceName))
             {
-                using ( FileStream tw = new FileStream(fullPath, FileMode.Create, FileAccess.Write))
+                using ( FileStream output = new FileStream(fullPath, FileMode.Create, FileAccess.Write))
                 {
-                    using ( BinaryWriter wr = new BinaryWriter(tw))
+                    using ( BinaryWriter writer = new BinaryWriter(output))
                     {
                         byte[] buf = new byte[1024];
                         int count = 0;
                         do
                         {
-                            count = sr.Read(buf, 0, 1024);
-                            wr.Write(buf, 0, count);
+                            count = resource.Read(buf, 0, 1024);
+                            writer.Write(buf, 0, count);
                         } while (count >= 1024);
                     }
                 }
@@ -161,13 +161,13 @@ namespace Obtetix.Mobile.Startup.Forms
             return retVal;
         }
 
-        private bool installCab(string fileName, string componentName, bool endTorun)
+        private bool installCab(string fileName, string componentName, bool endToInstall)
         {
             bool retVal = false;
 
             this.showProgress("Installing " + componentName +"...", UpdaterActions.Process);
 
-            if (endTorun)
+            if (endToInstall)
             {
                 int pid=this.getProcessId();
 
@@ -208,9 +208,9 @@ namespace Obtetix.Mobile.Startup.Forms
                 case "copy":
                     this.showProgress("Copying a File", UpdaterActions.Process);
 
-                    int index2 = command.IndexOf(",", index + 1);
-                    string source = command.Substring(index + 1, index2 - index - 1);
-                    string dest = command.Substring(index2 + 1);
+                    int commaIndex = command.IndexOf(",", index + 1);
+                    string source = command.Substring(index + 1, commaIndex - index - 1);
+                    string dest = command.Substring(commaIndex + 1);
 
                     retVal = this.copyFile(source, dest);
                     if (retVal)
@@ -359,10 +359,10 @@ namespace Obtetix.Mobile.Startup.Forms
 
                         if (lstAct.Count > 0)
                         {
-                            ActionItem[] arr = new ActionItem[lstAct.Count];
-                            arr = lstAct.ToArray();
+                            ActionItem[] beforeActions = new ActionItem[lstAct.Count];
+                            beforeActions = lstAct.ToArray();
 
-                            finalRet = this.processAllActions(arr, downloadPath);
+                            finalRet = this.processAllActions(beforeActions, downloadPath);
                         }
 
                         if (finalRet)
@@ -376,9 +376,9 @@ namespace Obtetix.Mobile.Startup.Forms
                             }
                             if (lstAct.Count > 0)
                             {
-                                ActionItem[] arr1 = new ActionItem[lstAct.Count];
-                                arr1 = lstAct.ToArray();
-                                item.Actions = arr1;
+                                ActionItem[] afterActions = new ActionItem[lstAct.Count];
+                                afterActions = lstAct.ToArray();
+                                item.Actions = afterActions;
                                 PersistenceHandler.SaveToDisk(updates, m_fileName);
                             }
                         }
@@ -402,10 +402,10 @@ namespace Obtetix.Mobile.Startup.Forms
 
                         if (lstAct.Count > 0)
                         {
-                            ActionItem[] arr = new ActionItem[lstAct.Count];
-                            arr = lstAct.ToArray();
+                            ActionItem[] afterActions = new ActionItem[lstAct.Count];
+                            afterActions = lstAct.ToArray();
 
-                            finalRet = this.processAllActions(arr, downloadPath);
+                            finalRet = this.processAllActions(afterActions, downloadPath);
                         }
                     }
                 }
@@ -442,13 +442,13 @@ namespace Obtetix.Mobile.Startup.Forms
         private bool processAllActions(ActionItem[] items, string downloadPath)
         {
             bool final = true;
-            bool item;
+            bool processed;
             foreach (ActionItem act in items)
             {
-                item=this.processAction(act, downloadPath);
-                final = final && item;
+                processed=this.processAction(act, downloadPath);
+                final = final && processed;
 
-                if (!item)
+                if (!processed)
                     break;
             }
             return final;
@@ -499,10 +499,10 @@ namespace Obtetix.Mobile.Startup.Forms
                         {
                             this.showProgress("File did not download correctly", UpdaterActions.Warning);
                             //Ask confirmation                    
-                            const string errorMsg1 = "There was a problem downloading the file from the server." + "\r\n" +
+                            const string errorMsg = "There was a problem downloading the file from the server." + "\r\n" +
                                 "Do you want to try again?";
 
-                            if (!AppUtilC.DlgConfirm(errorMsg1, "Errors Downloading", true))
+                            if (!AppUtilC.DlgConfirm(errorMsg, "Errors Downloading", true))
                             {
                                 //User does not want to retry
                                 this.showProgress("User Aborted Update Process", UpdaterActions.Warning);
@@ -607,21 +607,21 @@ namespace Obtetix.Mobile.Startup.Forms
                     pid=int.Parse(m_args[0]);
                     if (pid != 0)
                     {
-                        bool flag = true;
+                        bool stillRunning = true;
                         do
                         {
-                            flag = false;
+                            stillRunning = false;
 
                             foreach (OpenNETCF.ToolHelp.ProcessEntry entry in OpenNETCF.ToolHelp.ProcessEntry.GetProcesses())
                             {
                                 if ((uint)entry.ProcessID == pid)
                                 {
-                                    flag = true;
+                                    stillRunning = true;
                                     System.Threading.Thread.Sleep(500);  //0.5 sec
                                     break;
                                 }
                             }
-                        } while (flag);
+                        } while (stillRunning);
 
                     }
 
@@ -652,9 +652,9 @@ namespace Obtetix.Mobile.Startup.Forms
             m_appPath = Application2.StartupPath;
             m_fileName = Path.Combine(m_appPath, "updates.ver");
 
-            VersionHelper h = VersionHelper.Instance;
-            m_version = h.Version;
-            h = null;
+            VersionHelper versionHelper = VersionHelper.Instance;
+            m_version = versionHelper.Version;
+            versionHelper = null;
         }
 
         private void CurrentDomain_UnhandledException(object sender, UnhandledExceptionEventArgs e)
