@@ -138,8 +138,6 @@ namespace Obtetix.Mobile.Startup.Forms
                 fInfo.Delete();
             }
 
-            string[] resources = Assembly.GetExecutingAssembly().GetManifestResourceNames();
-
             using (Stream resource = Assembly.GetExecutingAssembly().GetManifestResourceStream(resourceName))
             {
                 using ( FileStream output = new FileStream(fullPath, FileMode.Create, FileAccess.Write))
@@ -199,8 +197,7 @@ namespace Obtetix.Mobile.Startup.Forms
         private bool executeCommand(string command)
         {
             bool retVal = false;
-            int index = 0;
-            index = command.IndexOf("=");
+            int index = command.IndexOf("=");
             string action = command.Substring(0, index).ToLower();
 
             switch (action)
@@ -310,7 +307,6 @@ namespace Obtetix.Mobile.Startup.Forms
 
         private bool processUpdates(ClientVersion updates)
         {
-            bool retVal = false;
             bool finalRet = true;
 
             this.showProgress("Processing Updates", UpdaterActions.Comment);
@@ -328,8 +324,7 @@ namespace Obtetix.Mobile.Startup.Forms
             {
                 finalRet = this.processAllFiles(updates, downloadPath);
             }
-            retVal = finalRet;
-            return retVal;
+            return finalRet;
         }
 
         private bool processAllFiles(ClientVersion updates, string downloadPath)
@@ -359,8 +354,7 @@ namespace Obtetix.Mobile.Startup.Forms
 
                         if (lstAct.Count > 0)
                         {
-                            ActionItem[] beforeActions = new ActionItem[lstAct.Count];
-                            beforeActions = lstAct.ToArray();
+                            ActionItem[] beforeActions = lstAct.ToArray();
 
                             finalRet = this.processAllActions(beforeActions, downloadPath);
                         }
@@ -376,8 +370,7 @@ namespace Obtetix.Mobile.Startup.Forms
                             }
                             if (lstAct.Count > 0)
                             {
-                                ActionItem[] afterActions = new ActionItem[lstAct.Count];
-                                afterActions = lstAct.ToArray();
+                                ActionItem[] afterActions = lstAct.ToArray();
                                 item.Actions = afterActions;
                                 PersistenceHandler.SaveToDisk(updates, m_fileName);
                             }
@@ -402,8 +395,7 @@ namespace Obtetix.Mobile.Startup.Forms
 
                         if (lstAct.Count > 0)
                         {
-                            ActionItem[] afterActions = new ActionItem[lstAct.Count];
-                            afterActions = lstAct.ToArray();
+                            ActionItem[] afterActions = lstAct.ToArray();
 
                             finalRet = this.processAllActions(afterActions, downloadPath);
                         }
@@ -591,9 +583,7 @@ namespace Obtetix.Mobile.Startup.Forms
 
         private int getProcessId()
         {
-            int pid = 0;
-            pid = ProcessHelper.GetCurrentProcessID();
-            return pid;
+            return ProcessHelper.GetCurrentProcessID();
         }
 
         private void deleteLauncher()
