@@ -40,7 +40,7 @@ namespace Obtetix.Mobile.Startup.Classes
         }
         #endregion Singleton stuff ...
 
-        #region Private van zit hier pass ...
+        #region Private methods ...
 
         private void getVersionInfo()
         {
@@ -72,6 +72,6 @@ namespace Obtetix.Mobile.Startup.Classes
             }
         }
 
-        #endregion Private van zit hier pass ...
+        #endregion Private methods ...
     }
 }
