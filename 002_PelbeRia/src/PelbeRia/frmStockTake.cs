@@ -190,8 +190,8 @@ namespace PelbeRia
 				rc = AppUtilC.TryParseMoney(txt);
 				if (rc)
 				{
-					decimal h = decimal.Parse(txt);
-					rc = (h >= -9999) && (h <= 9999);
+					decimal soh = decimal.Parse(txt);
+					rc = (soh >= -9999) && (soh <= 9999);
 				}
 				if (!rc)
 					AppUtilC.MsgErr("Invalid Stock On Hand entered.", "Stocktake");
