@@ -44,7 +44,7 @@ namespace PelbeRia
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.CheckBox chkDisplayNumericKeypad;
-        private System.Windows.Forms.CheckBox chk1;
+        private System.Windows.Forms.CheckBox chkAddEveryItem;
         private System.Windows.Forms.Panel panel2;
         private System.Windows.Forms.TabPage tabTransfers;
         private System.Windows.Forms.Panel pnlTransfers;
@@ -157,7 +157,7 @@ namespace PelbeRia
                     break;
             }
 
-            this.chk1.Checked = d;
+            this.chkAddEveryItem.Checked = d;
             this.chkDisplayNumericKeypad.Checked = e;
             this.chkSelectOnClick.Checked = f;
             this.chkActiveStockOnly.Checked = g;
@@ -222,8 +222,8 @@ namespace PelbeRia
 
             if (view == SettingsView.ShowAllSettings || view == SettingsView.DoNotShowConSettings)
             {
-                this.chk1.CheckStateChanged += new EventHandler(chk1_CheckStateChanged);
-                chk1_CheckStateChanged(this.chk1, EventArgs.Empty);
+                this.chkAddEveryItem.CheckStateChanged += new EventHandler(chkAddEveryItem_CheckStateChanged);
+                chkAddEveryItem_CheckStateChanged(this.chkAddEveryItem, EventArgs.Empty);
             }
 
             if (view == SettingsView.ShowAllSettings || view == SettingsView.ShowOnlyConSettings)
@@ -300,9 +300,9 @@ namespace PelbeRia
             return b;
         }
 
-        private void chk1_CheckStateChanged(object sender, EventArgs e)
+        private void chkAddEveryItem_CheckStateChanged(object sender, EventArgs e)
         {
-            if (this.chk1.Checked)
+            if (this.chkAddEveryItem.Checked)
             {
                 this.rbtnAddToSOH.Checked = true;
                 this.rbtnPrompt.Enabled = false;
@@ -374,7 +374,7 @@ namespace PelbeRia
                     transOption = StockTransferOptions.PromptUser;
 
                 if ((this.stoption_old != st_new) ||
-                    (this.everyItem_old != this.chk1.Checked) || 
+                    (this.everyItem_old != this.chkAddEveryItem.Checked) || 
                     (this.displayNumKeypad_old != this.chkDisplayNumericKeypad.Checked) ||
                     (this.activeStockOnly_old != this.chkActiveStockOnly.Checked) ||
                     (this.selectOnClick_old != this.chkSelectOnClick.Checked) ||
@@ -383,7 +383,7 @@ namespace PelbeRia
                   {
                     AppController.AppSettings.StTakeOption = st_new;
                     AppController.AppSettings.TransferOption = transOption;
-                    AppController.AppSettings.AddEveryItem = this.chk1.Checked;
+                    AppController.AppSettings.AddEveryItem = this.chkAddEveryItem.Checked;
                     AppController.AppSettings.DisplayNumericKeypad = this.chkDisplayNumericKeypad.Checked;
                     AppController.AppSettings.ActiveStockOnly = this.chkActiveStockOnly.Checked;
                     AppController.AppSettings.SelectOnClick = this.chkSelectOnClick.Checked;
@@ -451,7 +451,7 @@ namespace PelbeRia
             this.tabPageStockTake = new System.Windows.Forms.TabPage();
             this.pblRbuttons = new System.Windows.Forms.Panel();
             this.chkDisplayNumericKeypad = new System.Windows.Forms.CheckBox();
-            this.chk1 = new System.Windows.Forms.CheckBox();
+            this.chkAddEveryItem = new System.Windows.Forms.CheckBox();
             this.rbtnPrompt = new System.Windows.Forms.RadioButton();
             this.rbtnReplaceSOH = new System.Windows.Forms.RadioButton();
             this.rbtnAddToSOH = new System.Windows.Forms.RadioButton();
@@ -611,7 +611,7 @@ namespace PelbeRia
             // pblRbuttons
             // 
             this.pblRbuttons.Controls.Add(this.chkDisplayNumericKeypad);
-            this.pblRbuttons.Controls.Add(this.chk1);
+            this.pblRbuttons.Controls.Add(this.chkAddEveryItem);
             this.pblRbuttons.Controls.Add(this.rbtnPrompt);
             this.pblRbuttons.Controls.Add(this.rbtnReplaceSOH);
             this.pblRbuttons.Controls.Add(this.rbtnAddToSOH);
@@ -629,13 +629,13 @@ namespace PelbeRia
             this.chkDisplayNumericKeypad.TabIndex = 6;
             this.chkDisplayNumericKeypad.Text = "Display Numeric Keypad";
             // 
-            // chk1
+            // chkAddEveryItem
             // 
-            this.chk1.Location = new System.Drawing.Point(18, 95);
-            this.chk1.Name = "chk1";
-            this.chk1.Size = new System.Drawing.Size(204, 20);
-            this.chk1.TabIndex = 5;
-            this.chk1.Text = "Add Every Item to existing SOH";
+            this.chkAddEveryItem.Location = new System.Drawing.Point(18, 95);
+            this.chkAddEveryItem.Name = "chkAddEveryItem";
+            this.chkAddEveryItem.Size = new System.Drawing.Size(204, 20);
+            this.chkAddEveryItem.TabIndex = 5;
+            this.chkAddEveryItem.Text = "Add Every Item to existing SOH";
             // 
             // rbtnPrompt
             // 
