@@ -123,15 +123,15 @@ namespace PelbeRia
 
         private void Init(SettingsView view)
         {
-            int b = AppController.AppSettings.StTakeOption;
-            StockTransferOptions c = AppController.AppSettings.TransferOption;
-            bool d = AppController.AppSettings.AddEveryItem;
-            bool e = AppController.AppSettings.DisplayNumericKeypad;
-            bool f = AppController.AppSettings.SelectOnClick;
-            bool g = AppController.AppSettings.ActiveStockOnly;
+            int stTakeOption = AppController.AppSettings.StTakeOption;
+            StockTransferOptions transferOption = AppController.AppSettings.TransferOption;
+            bool addEveryItem = AppController.AppSettings.AddEveryItem;
+            bool displayNumericKeypad = AppController.AppSettings.DisplayNumericKeypad;
+            bool selectOnClick = AppController.AppSettings.SelectOnClick;
+            bool activeStockOnly = AppController.AppSettings.ActiveStockOnly;
             ReceiptingMode rm = AppController.AppSettings.ReceiptingMode;
 
-            switch (b)
+            switch (stTakeOption)
             {
                 case 0:
                     this.rbtnAddToSOH.Checked = true;
@@ -144,7 +144,7 @@ namespace PelbeRia
                     break;
             }
 
-            switch (c)
+            switch (transferOption)
             {
                 case StockTransferOptions.AddToQuantities:
                     this.optAddToSOH.Checked = true;
@@ -157,10 +157,10 @@ namespace PelbeRia
                     break;
             }
 
-            this.chkAddEveryItem.Checked = d;
-            this.chkDisplayNumericKeypad.Checked = e;
-            this.chkSelectOnClick.Checked = f;
-            this.chkActiveStockOnly.Checked = g;
+            this.chkAddEveryItem.Checked = addEveryItem;
+            this.chkDisplayNumericKeypad.Checked = displayNumericKeypad;
+            this.chkSelectOnClick.Checked = selectOnClick;
+            this.chkActiveStockOnly.Checked = activeStockOnly;
 
             if (rm == ReceiptingMode.Default)
             {
@@ -181,12 +181,12 @@ namespace PelbeRia
                 this.rdbReceiptingSupplier.Checked = true;
             }
 
-            this.stoption_old = b;
-            this.transferOption_old = c;
-            this.everyItem_old = d;
-            this.displayNumKeypad_old = e;
-            this.activeStockOnly_old = g;
-            this.selectOnClick_old = f;
+            this.stoption_old = stTakeOption;
+            this.transferOption_old = transferOption;
+            this.everyItem_old = addEveryItem;
+            this.displayNumKeypad_old = displayNumericKeypad;
+            this.activeStockOnly_old = activeStockOnly;
+            this.selectOnClick_old = selectOnClick;
             this.receiptingMode_old = rm;
 
             this.txtServer.Text = AppController.AppSettings.Settings["Server"];
@@ -241,7 +241,7 @@ namespace PelbeRia
 
         private bool ValidateInput()
         {
-            bool b = true;
+            bool isValid = true;
             bool invalidFieldSelected = false;
 
             this.errEndpointNotify.Visible = false;
@@ -254,7 +254,7 @@ namespace PelbeRia
                 this.errServerNotify.Visible = true;
                 this.txtServer.Focus();
                 invalidFieldSelected = true;
-                b = false;
+                isValid = false;
             }
 
             ushort portValue = 0;
@@ -273,7 +273,7 @@ namespace PelbeRia
                 if (!invalidFieldSelected) this.txtPort.Focus();
                 if (!invalidFieldSelected)
                     invalidFieldSelected = true;
-                b = false;
+                isValid = false;
             }
 
             if (string.IsNullOrEmpty(this.txtService.Text.Trim()))
@@ -282,7 +282,7 @@ namespace PelbeRia
                 if (!invalidFieldSelected) this.txtService.Focus();
                 if (!invalidFieldSelected)
                     invalidFieldSelected = true;
-                b = false;
+                isValid = false;
             }
 
             if (string.IsNullOrEmpty(this.txtEndpoint.Text.Trim()))
@@ -291,13 +291,13 @@ namespace PelbeRia
                 if (!invalidFieldSelected) this.txtEndpoint.Focus();
                 if (!invalidFieldSelected)
                     invalidFieldSelected = true;
-                b = false;
+                isValid = false;
             }
 
-            if (!b)
+            if (!isValid)
                 AppUtilC.MsgErr("Some settings have incorrect values", "Settings");
                 
-            return b;
+            return isValid;
         }
 
         private void chkAddEveryItem_CheckStateChanged(object sender, EventArgs e)
