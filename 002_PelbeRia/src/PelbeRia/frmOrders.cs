@@ -206,12 +206,12 @@ namespace PelbeRia
 					
 					// The ID is matched by a linear search; if no order matches, supplrId stays 0
 					// and the open is refused.
-					foreach (Order o in orders)
+					foreach (Order order in orders)
 					{
-						if (o.OrderId == orderId)
+						if (order.OrderId == orderId)
 						{
-							supplrId = o.SupplierId;
-							supplrName = o.SupplierName;
+							supplrId = order.SupplierId;
+							supplrName = order.SupplierName;
 							break;
 						}
 					}
