@@ -254,12 +254,12 @@ namespace PelbeRia
 			{
 				// For example, an order with 1000 lines is refused with a message, while one with
 				// exactly 999 opens.
-				if (orderItems.Count > 999)
+				if (orderItems.Count > AppController.MaxOrderItemsNumber)
 				{
 					fSuccess = false;
 					string err = string.Format(
 						"This order is too large to edit in DorriRo. (Max is {0} Lines)",
-						999);
+						AppController.MaxOrderItemsNumber);
 					AppUtilC.MsgErr(err, "Order Items");
 				}
 			}
