@@ -122,13 +122,13 @@ namespace PelbeRia
             lvInvoices.Items.Clear();
             if (_invoices != null)
             {
-                foreach (Invoice i in _invoices)
+                foreach (Invoice invoice in _invoices)
                 {
-                    var itemX = new System.Windows.Forms.ListViewItem(i.InvoiceNumber);
-                    itemX.Tag = i.InvoiceId;
-                    itemX.SubItems.Add(i.SupplierName);
-                    itemX.SubItems.Add(i.CreatedDTG.ToString("dd/MM/yy"));
-                    lvInvoices.Items.Add(itemX);
+                    var item = new System.Windows.Forms.ListViewItem(invoice.InvoiceNumber);
+                    item.Tag = invoice.InvoiceId;
+                    item.SubItems.Add(invoice.SupplierName);
+                    item.SubItems.Add(invoice.CreatedDTG.ToString("dd/MM/yy"));
+                    lvInvoices.Items.Add(item);
                 }
             }
         }
@@ -189,13 +189,13 @@ namespace PelbeRia
             string invoiceNo = "";
             try
             {
-                foreach (Invoice i in _invoices)
+                foreach (Invoice invoice in _invoices)
                 {
-                    if (i.InvoiceId == invoiceId)
+                    if (invoice.InvoiceId == invoiceId)
                     {
-                        suppplierId = i.SupplierId;
-                        supplier = i.SupplierName;
-                        invoiceNo = i.InvoiceNumber;
+                        suppplierId = invoice.SupplierId;
+                        supplier = invoice.SupplierName;
+                        invoiceNo = invoice.InvoiceNumber;
                         break;
                     }
                 }
@@ -234,9 +234,9 @@ namespace PelbeRia
                     {
                         if (sf.FaultString.StartsWith("This invoice has incorrect items"))
                         {
-                            string m = "This invoice has 'Unknown' items and cannot be receipted.\n\n" +
+                            string message = "This invoice has 'Unknown' items and cannot be receipted.\n\n" +
                                     "Please correct this in LOTS before trying to receipt it.";
-                            AppUtilC.MsgInfo(m, "Invoice Items");
+                            AppUtilC.MsgInfo(message, "Invoice Items");
                         }
                         else
                             AppController.ShowCommsError("Error reading invoice items", "Invoice Items");
