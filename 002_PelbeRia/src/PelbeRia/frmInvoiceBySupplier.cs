@@ -257,7 +257,7 @@ namespace PelbeRia
             InvoiceUpdateResponse result = null;
             int selectedSupplier = 0;
             DateTime invoiceDate;
-            string txtBarcode = string.Empty;
+            string barcode = string.Empty;
             int qty = 0;
 
             if (!ValidateBeforeSave())
@@ -266,7 +266,7 @@ namespace PelbeRia
             // perform save
             selectedSupplier = _selectedSupplerId;
             invoiceDate = Convert.ToDateTime(this.dtpInvoiceDate.Text);
-            txtBarcode = this.txtBarcode.Text.Trim();
+            barcode = this.txtBarcode.Text.Trim();
             qty = Convert.ToInt16(this.txtQty.Text);
 
 
@@ -285,7 +285,7 @@ namespace PelbeRia
 
             }
 
-            result = AppController.SplitUpdateInvoice(selectedSupplier, invoiceDate, txtBarcode, qty, agreeOverSuppy);
+            result = AppController.SplitUpdateInvoice(selectedSupplier, invoiceDate, barcode, qty, agreeOverSuppy);
 
 
             PopulateScannedInvoiceItemList(Convert.ToInt32(_userInvoiceItem.InvoiceItemId));
