@@ -59,7 +59,7 @@ namespace PelbeRia
         {
             bool isValid = false;
 
-            if (_selectedSupplerId == -1 || txtSupplier.Text == "Select a supplier" )
+            if (_selectedSupplerId == -1 || txtSupplier.Text == _supplierDefaultText )
             {              
                 AppUtilC.MsgErr("Supplier code is missing", "Invoice Items");
                 txtSupplier.Focus();
@@ -102,7 +102,7 @@ namespace PelbeRia
         {
             bool isValid = false;
 
-            if (_selectedSupplerId == -1 || txtSupplier.Text == "Select a supplier")
+            if (_selectedSupplerId == -1 || txtSupplier.Text == _supplierDefaultText)
             {
                 AppUtilC.MsgErr("Supplier code is missing", "Invoice Items");
                 txtSupplier.Focus();
