@@ -13,7 +13,7 @@ namespace PelbeRia
         private Exception lastException;
         private bool recreateProxy;
         private string myIP;
-        private string myMachineMame;
+        private string myMachineName;
         private string serverAddress;
 
         public Exception LastException
@@ -1129,11 +1129,11 @@ namespace PelbeRia
 
         internal string GetMachineName()
         {
-            if (myMachineMame == null)
+            if (myMachineName == null)
             {
-                myMachineMame = Dns.GetHostName();
+                myMachineName = Dns.GetHostName();
             }
-            return myMachineMame;
+            return myMachineName;
         }
 
         internal string GetMyIP()
