@@ -770,7 +770,7 @@ namespace PelbeRia
             return retVal;
         }
 
-        public List<SubDepartment> GetSubDepartments(int subDepartmentId)
+        public List<SubDepartment> GetSubDepartments(int departmentId)
         {
             List<SubDepartment> retVal = null;
             ClearError();
@@ -778,7 +778,7 @@ namespace PelbeRia
             try
             {
                 CheckProxyObject();
-                retVal = ToList(phService.GetSubDepartments(subDepartmentId));
+                retVal = ToList(phService.GetSubDepartments(departmentId));
             }
             catch (Exception ex)
             {
