@@ -251,12 +251,12 @@ namespace PelbeRia
             string URI = String.Format("http://{0}:{1}/{2}/{3}", new object[] { server, port, service, endpoint });
             lastException = null;
             //ping the webservice with the attempted URI
-            PhServiceMgr temp=new PhServiceMgr();
-            temp.CreateProxy(URI);
-            success = temp.Connect();
+            PhServiceMgr probeMgr=new PhServiceMgr();
+            probeMgr.CreateProxy(URI);
+            success = probeMgr.Connect();
 
             if (!success)
-                lastException = temp.LastException;
+                lastException = probeMgr.LastException;
             return success;
         }
 
