@@ -186,9 +186,9 @@ namespace PelbeRia
                 // MAX gives NULL while the single row still holds NULL, and also on an empty
                 // table. Both cases come back as null.
                 cmd.CommandText = "SELECT MAX(SupplierLoadedDTG) FROM SystemPS";
-                Object obj = cmd.ExecuteScalar();
-                if (obj != null && obj != DBNull.Value)
-                    dtg = (DateTime)obj;
+                Object loadedTime = cmd.ExecuteScalar();
+                if (loadedTime != null && loadedTime != DBNull.Value)
+                    dtg = (DateTime)loadedTime;
             }
             catch (Exception ex)
             {
