@@ -64,9 +64,7 @@ namespace PelbeRia
                     writer.WriteAttributeString("extype", exType);
                     writer.WriteAttributeString("source", "");
 
-                    string mSite;
-                    mSite = "";
-                    writer.WriteAttributeString("targetsite", mSite);
+                    writer.WriteAttributeString("targetsite", "");
                     writer.WriteElementString("message", ex.Message);
                     writer.WriteElementString("stacktrace", ex.StackTrace);
 
