@@ -58,7 +58,7 @@ public class DataGridTextBoxColumnAdv : DataGridTextBoxColumn
 		else font=new System.Drawing.Font("Tahoma",8,System.Drawing.FontStyle.Regular);
 		g.FillRectangle(backBrush,bounds);
 		bounds.Inflate(-2,-2);
-		RectangleF bounds2=new RectangleF(bounds.X,bounds.Y,bounds.Width,bounds.Height);
+		RectangleF textBounds=new RectangleF(bounds.X,bounds.Y,bounds.Width,bounds.Height);
 		string value=System.Convert.ToString(PropertyDescriptor.GetValue(source.List[rowNum]));
 		// The format is built once, on the first paint, so alignments must be set before the
 		// column is first drawn.
@@ -68,7 +68,7 @@ public class DataGridTextBoxColumnAdv : DataGridTextBoxColumn
 			frmt.Alignment=HAlignment;
 			frmt.LineAlignment=VAlignment;
 		}
-		g.DrawString(value,font,foreBrush,bounds2,frmt);
+		g.DrawString(value,font,foreBrush,textBounds,frmt);
 		if(grid==null) font.Dispose();
 	}
 }
