@@ -439,9 +439,9 @@ namespace PelbeRia
             return phServiceMgr.GetDepartments();
         }
 
-        public static List<SubDepartment> GetSubDepartments(int subDepartmentId)
+        public static List<SubDepartment> GetSubDepartments(int departmentId)
         {
-            return phServiceMgr.GetSubDepartments(subDepartmentId);
+            return phServiceMgr.GetSubDepartments(departmentId);
         }
         public static List<Account> GetAccountsByName(string AccountNameMatch)
         {
