@@ -1009,26 +1009,26 @@ namespace PelbeRia
             dt = new DateTime(dt.Year, dt.Month, 1);
 
             // hashtable with bar label - bar size
-            Dictionary<DateTime, decimal> dict = new System.Collections.Generic.Dictionary<DateTime, decimal>();
+            Dictionary<DateTime, decimal> qtyByMonth = new System.Collections.Generic.Dictionary<DateTime, decimal>();
 
             // fill bar names
             for (; i < 12; i++)
             {
-                dict[dt] = 0;
+                qtyByMonth[dt] = 0;
                 dt = dt.AddMonths(1);
             }
 
             foreach (MonthlySales ms in AppController.stockCard.History)
             {
-                if (dict.Keys.Contains(ms.Month))
+                if (qtyByMonth.Keys.Contains(ms.Month))
                 {
-                    dict[ms.Month] = ms.QtySold;
+                    qtyByMonth[ms.Month] = ms.QtySold;
                 }
             }
 
-            foreach (var v in dict)
+            foreach (var month in qtyByMonth)
             {
-                barChartControl1.AddPoint(v.Key.ToString("MMM"), v.Value);
+                barChartControl1.AddPoint(month.Key.ToString("MMM"), month.Value);
             }
             barChartControl1.Refresh();
 
@@ -1075,25 +1075,25 @@ namespace PelbeRia
             txtSOH.DataBindings.Add(new Binding("Text", this.stockCardBS, "SOH"));
             chkShelfLabel.DataBindings.Add(new Binding("Checked", this.stockCardBS, "ShelfLabel"));
 
-            Binding m_binding = new Binding("Text", this.stockCardBS, "AverageCost");
-            m_binding.Parse += new ConvertEventHandler(StringToCents);
-            m_binding.Format += new ConvertEventHandler(CentsToString);
-            txtAvgCost.DataBindings.Add(m_binding);
+            Binding binding = new Binding("Text", this.stockCardBS, "AverageCost");
+            binding.Parse += new ConvertEventHandler(StringToCents);
+            binding.Format += new ConvertEventHandler(CentsToString);
+            txtAvgCost.DataBindings.Add(binding);
 
-            m_binding = new Binding("Text", this.stockCardBS, "Cost");
-            m_binding.Parse += new ConvertEventHandler(StringToCents);
-            m_binding.Format += new ConvertEventHandler(CentsToString);
-            txtListCost.DataBindings.Add(m_binding);
+            binding = new Binding("Text", this.stockCardBS, "Cost");
+            binding.Parse += new ConvertEventHandler(StringToCents);
+            binding.Format += new ConvertEventHandler(CentsToString);
+            txtListCost.DataBindings.Add(binding);
 
-            m_binding = new Binding("Text", this.stockCardBS, "RealCost");
-            m_binding.Parse += new ConvertEventHandler(StringToCents);
-            m_binding.Format += new ConvertEventHandler(CentsToString);
-            txtRealCost.DataBindings.Add(m_binding);
+            binding = new Binding("Text", this.stockCardBS, "RealCost");
+            binding.Parse += new ConvertEventHandler(StringToCents);
+            binding.Format += new ConvertEventHandler(CentsToString);
+            txtRealCost.DataBindings.Add(binding);
 
-            m_binding = new Binding("Text", this.stockCardBS, "Retail");
-            m_binding.Parse += new ConvertEventHandler(StringToCents);
-            m_binding.Format += new ConvertEventHandler(CentsToString);
-            txtRetail.DataBindings.Add(m_binding);
+            binding = new Binding("Text", this.stockCardBS, "Retail");
+            binding.Parse += new ConvertEventHandler(StringToCents);
+            binding.Format += new ConvertEventHandler(CentsToString);
+            txtRetail.DataBindings.Add(binding);
 
 			lblSupplierName.DataBindings.Add(new Binding("Text", this.stockCardBS, "PreferredSupplierSettings.SupplierName", true, DataSourceUpdateMode.Never, "No Preferred Supplier"));
 
@@ -1128,19 +1128,19 @@ namespace PelbeRia
         private void CentsToString(object sender, ConvertEventArgs cevent)
         {
             if (cevent.DesiredType != typeof(string)) return;
-            int i = (int)cevent.Value;
-            decimal dVal = Math.Round((decimal)i / 100, 2);
+            int cents = (int)cevent.Value;
+            decimal dVal = Math.Round((decimal)cents / 100, 2);
             cevent.Value = dVal.ToString("c");
         }
 
-		private string CentsToString(string cevent)
+		private string CentsToString(string text)
 		{
-			string ret = cevent;
+			string ret = text;
 			try
 			{
-				int i;
-				i = Convert.ToInt32(cevent);
-				decimal dVal = Math.Round(((decimal)i) / 100, 2);
+				int cents;
+				cents = Convert.ToInt32(text);
+				decimal dVal = Math.Round(((decimal)cents) / 100, 2);
 				ret = dVal.ToString("c");
 			}
 			catch { }
@@ -1662,11 +1662,11 @@ namespace PelbeRia
                 txtRetail.Text = CentsToString(txtRetail.Text);
                 txtRealCost.Text = txtRealCost.Text.Trim('$');
                 txtRetail.Text = txtRetail.Text.Trim('$');
-                decimal i, r;
-                i = Convert.ToDecimal(txtRealCost.Text) * 100;
-                r = Convert.ToDecimal(txtRetail.Text) * 100;
+                decimal realCostCents, retailCents;
+                realCostCents = Convert.ToDecimal(txtRealCost.Text) * 100;
+                retailCents = Convert.ToDecimal(txtRetail.Text) * 100;
 
-                txtRealCostMarkup.Text = this.CalculateMarkup(r, i).ToString();
+                txtRealCostMarkup.Text = this.CalculateMarkup(retailCents, realCostCents).ToString();
             }
         }
 
