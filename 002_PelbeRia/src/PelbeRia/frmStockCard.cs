@@ -1265,7 +1265,7 @@ namespace PelbeRia
                 decimal pMargin = 0;
                 if (GST) pRetail = (int)Math.Floor((decimal)stockCard.Retail / (1 + (GSTrate / 100)));
                 else pRetail = stockCard.Retail;
-                if (((int)((double)stockCard.Cost)) > 0) pMargin = (decimal)(((decimal)pRetail - (decimal)stockCard.Cost) / (decimal)stockCard.Cost);
+                if (stockCard.Cost > 0) pMargin = ((decimal)pRetail - (decimal)stockCard.Cost) / (decimal)stockCard.Cost;
                 else pMargin = 0;
                 stockCard.Markup = (int)Math.Round(pMargin * 100, 0);
             }
@@ -1692,7 +1692,7 @@ namespace PelbeRia
             decimal newMarkup = 0;
 
             if (GST && GSTrate != (decimal)0)
-                pricePostGST = Math.Round((decimal)Retail - (decimal)Retail / ((decimal)(100 + GSTrate) / (decimal)GSTrate), 0); // 1.1 = 10% gst
+                pricePostGST = Math.Round(Retail - Retail / ((100 + GSTrate) / GSTrate), 0); // 1.1 = 10% gst
             else
                 pricePostGST = Retail;
 
