@@ -1689,7 +1689,6 @@ namespace PelbeRia
         {
             decimal val = 0;
             decimal pricePostGST = 0; // Price with the GST removed
-            decimal newMarkup = 0;
 
             if (GST && GSTrate != (decimal)0)
                 pricePostGST = Math.Round(Retail - Retail / ((100 + GSTrate) / GSTrate), 0); // 1.1 = 10% gst
@@ -1700,8 +1699,7 @@ namespace PelbeRia
                 val = (pricePostGST - RealCost) / RealCost;
 
             val = val * 100 + 0.1M;
-            newMarkup = Math.Round(val, 0);
-            return newMarkup;
+            return Math.Round(val, 0);
         }
 
 	    private void inputPanel1_EnabledChanged(object sender, System.EventArgs e)
