@@ -495,15 +495,15 @@ namespace PelbeRia
         private int chargedPrice(StockCard stockCardItem)
         {
             var retVal = 0;
-            ChargeTypes ct = ChargeTypes.CHARGE_NotSpecified;
+            ChargeTypes chargeType = ChargeTypes.CHARGE_NotSpecified;
 
             // When `PriceChargedSpecified` is false, the charge type stays NotSpecified and the
             // default branch applies. A value that matches no name or number makes `Enum.Parse`
             // throw.
             if (SelectedAccount.PriceChargedSpecified)
-                ct = (ChargeTypes)Enum.Parse(ct.GetType(), SelectedAccount.PriceCharged.ToString(), true);
+                chargeType = (ChargeTypes)Enum.Parse(chargeType.GetType(), SelectedAccount.PriceCharged.ToString(), true);
 
-            switch (ct)
+            switch (chargeType)
             {
                 // The retail price minus its included GST, using `GSTRateEndConsumer`. Retail 1100
                 // at rate 10 gives 1000.
@@ -584,12 +584,12 @@ namespace PelbeRia
 
             if (SelectedAccount.SurchargeSpecified)
             {
-                var Surch = SelectedAccount.Surcharge;
-                var SurchCost = retVal * Surch;
+                var surcharge = SelectedAccount.Surcharge;
+                var surchargeAmount = retVal * surcharge;
 
                 // The surcharge amount is rounded to a whole number, half to even, before it is
                 // added.
-                retVal = retVal + Int32.Parse(Math.Round(SurchCost, 0).ToString("0"));
+                retVal = retVal + Int32.Parse(Math.Round(surchargeAmount, 0).ToString("0"));
             }
 
             return retVal;
@@ -643,7 +643,7 @@ namespace PelbeRia
         private void addOrUpdateListViewStockItem(ListViewItem item)
         {
             bool recordExists = false;
-            int key = 0;
+            int index = 0;
 
             try
             {
@@ -655,12 +655,12 @@ namespace PelbeRia
                         break;
                     }
 
-                    key++;
+                    index++;
                 }
 
                 if (recordExists)
                 {
-                    lvTransferItems.Items[key] = item;
+                    lvTransferItems.Items[index] = item;
                 }
                 else
                 {
@@ -698,8 +698,8 @@ namespace PelbeRia
             try
             {
                 var lv = (ListView)sender;
-                var qry = lv.FocusedItem;
-                stockId = int.Parse(qry.Text);                
+                var focusedItem = lv.FocusedItem;
+                stockId = int.Parse(focusedItem.Text);                
             }
             catch (Exception ex)
             {
@@ -709,12 +709,12 @@ namespace PelbeRia
         }
 
         /// <summary>
-        /// Callers must pass a StockId already shown in the list. Otherwise `key` ends equal to the
+        /// Callers must pass a StockId already shown in the list. Otherwise `index` ends equal to the
         /// item count and the indexer throws.
         /// </summary>
         private ListViewItem findListViewItemByStockId(int stockId)
         {
-            var key=0;
+            var index=0;
             foreach (var existingItem in lvTransferItems.Items)
             {
                 if (((ListViewItem)existingItem).Text == stockId.ToString())
@@ -722,10 +722,10 @@ namespace PelbeRia
                     break;
                 }
 
-                key++;
+                index++;
             }
 
-            return lvTransferItems.Items[key];
+            return lvTransferItems.Items[index];
         }
 
         /// <summary>
