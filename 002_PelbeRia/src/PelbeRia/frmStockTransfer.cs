@@ -434,9 +434,7 @@ namespace PelbeRia
 
         private string calculateItemPriceString(decimal price)
         {
-            var priceString = formatDecimalToMoneyString(price);
-
-            return priceString;
+            return formatDecimalToMoneyString(price);
         }
 
         /// <summary>
@@ -454,14 +452,12 @@ namespace PelbeRia
         /// </summary>
         private int gstComponent(int retail, decimal gstRate)
         {
-            var gstComponent = 0;
             decimal tempGstValue = 0;
             // Rates of 0 and 1 give no GST. The value 1 is what `gstRate` returns when no rate
             // applies.
             if (gstRate != 0 && gstRate != 1)
                 tempGstValue = (decimal)retail / ((100 + gstRate) / gstRate);
-            gstComponent = Int32.Parse(tempGstValue.ToString("0"));
-            return gstComponent;
+            return Int32.Parse(tempGstValue.ToString("0"));
         }
 
         /// <summary>
@@ -471,7 +467,6 @@ namespace PelbeRia
         /// </summary>
         private int calcGstValue(int retail, decimal gstRate)
         {
-            var gstValue = 0;
             decimal tempGstValue = 0;
             if (gstRate != 0 && gstRate != 1)
             {
@@ -482,8 +477,7 @@ namespace PelbeRia
                
                    
             }
-            gstValue = Int32.Parse(tempGstValue.ToString("0"));
-            return gstValue;
+            return Int32.Parse(tempGstValue.ToString("0"));
         }
 
        
@@ -579,8 +573,7 @@ namespace PelbeRia
         /// </summary>
         private int getPersonPrice(StockCard stockCardItem)
         {
-            var retVal = 0;
-            retVal = chargedPrice(stockCardItem);
+            var retVal = chargedPrice(stockCardItem);
 
             if (SelectedAccount.SurchargeSpecified)
             {
@@ -619,7 +612,6 @@ namespace PelbeRia
         /// </summary>
         private int calculateUnitPrice(StockCard stockCardItem)
         {
-            var retVal = 0;
             var netPrice = getPersonPrice(stockCardItem);
             var gstRateDecimal = gstRate(stockCardItem);
             if (gstRateDecimal == 0 || gstRateDecimal == 1)
@@ -630,9 +622,7 @@ namespace PelbeRia
                 gstRateDecimal = gstRateDecimal + 1;
             }
             var gstPrice = (decimal)netPrice * gstRateDecimal;
-            retVal = Int32.Parse(Math.Round(gstPrice, 0).ToString("0"));
-
-            return retVal;
+            return Int32.Parse(Math.Round(gstPrice, 0).ToString("0"));
         }
 
         /// <summary>
