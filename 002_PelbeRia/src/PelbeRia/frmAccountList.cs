@@ -128,7 +128,7 @@ namespace PelbeRia
 
         private void tbAccountName_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue != 13)
+            if (e.KeyCode != Keys.Enter)
                 return;
             this.btnFind_Click((object)new object[0], new EventArgs());
         }

@@ -748,7 +748,7 @@ namespace PelbeRia
         {
             // Key value 13 is Enter, so pressing Enter in the product box runs the same search as
             // the Find button.
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 btnFind_Click(new object[0], new EventArgs());
             }
