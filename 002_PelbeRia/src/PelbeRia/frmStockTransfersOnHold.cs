@@ -90,9 +90,9 @@ namespace PelbeRia
                 // This uses the focused item, not the selection. When nothing is focused, the null
                 // reference throws and the catch leaves saleId at 0, as it does for non-numeric
                 // text.
-                ListViewItem selectedItem = lvItems.FocusedItem;
+                ListViewItem focusedItem = lvItems.FocusedItem;
 
-                saleId = int.Parse(selectedItem.Text);
+                saleId = int.Parse(focusedItem.Text);
             }
             catch (Exception)
             {
