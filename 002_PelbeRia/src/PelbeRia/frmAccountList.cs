@@ -74,7 +74,7 @@ namespace PelbeRia
 
         private void CloseThisForm()
         {
-            this.SelectedAccount = (Account)null;
+            this.SelectedAccount = null;
             this.Close();
         }
 
@@ -82,7 +82,7 @@ namespace PelbeRia
         {
             frmStockTransfer.ShowForm(this.SelectedAccount, 0);
             this.lvItems.Items.Clear();
-            this.SelectedAccount = (Account)null;
+            this.SelectedAccount = null;
             this.tbAccountName.Focus();
         }
 
@@ -91,11 +91,11 @@ namespace PelbeRia
             int index = 0;
             foreach (ListViewItem listViewItem in this.lvItems.Items)
             {
-                if (listViewItem.Text == personId.ToString((IFormatProvider)CultureInfo.InvariantCulture))
+                if (listViewItem.Text == personId.ToString(CultureInfo.InvariantCulture))
                     break;
                 ++index;
             }
-            return (ListViewItem)this.lvItems.Items[index];
+            return this.lvItems.Items[index];
         }
 
         private void miSelect_Click(object sender, EventArgs e) => this.CreateNewTransfer();
@@ -130,7 +130,7 @@ namespace PelbeRia
         {
             if (e.KeyCode != Keys.Enter)
                 return;
-            this.btnFind_Click((object)new object[0], new EventArgs());
+            this.btnFind_Click(new object[0], new EventArgs());
         }
 
         private void lvItems_SelectedIndexChanged(object sender, EventArgs e)
@@ -140,9 +140,9 @@ namespace PelbeRia
                 int personId = this.getPersonIdFromListViewEventObjectSender(sender);
                 if (personId == 0)
                     return;
-                this.SelectedAccount = this.accounts.Where<Account>((Func<Account, bool>)(a => a.PersonId == personId)).FirstOrDefault<Account>();
+                this.SelectedAccount = this.accounts.Where<Account>(a => a.PersonId == personId).FirstOrDefault<Account>();
                 this.lblAccountName.Text = this.findListViewItemByPersonId(this.SelectedAccount.PersonId).SubItems[1].Text;
-                this.lblAccountName.Tag = (object)personId;
+                this.lblAccountName.Tag = personId;
             }
             catch (Exception)
             {
