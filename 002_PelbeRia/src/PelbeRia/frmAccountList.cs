@@ -20,8 +20,8 @@ namespace PelbeRia
 
         public static void ShowForm()
         {
-            using (frmAccountList frmAccountList = new frmAccountList())
-                frmAccountList.ShowDialog();
+            using (frmAccountList form = new frmAccountList())
+                form.ShowDialog();
         }
 
         public Account SelectedAccount
@@ -62,8 +62,8 @@ namespace PelbeRia
             int result = 0;
             try
             {
-                ListView listView1 = (ListView)sender;
-                ListViewItem focusedItem = listView1.FocusedItem;
+                ListView listView = (ListView)sender;
+                ListViewItem focusedItem = listView.FocusedItem;
                 result = int.Parse(focusedItem.Text);
             }
             catch (Exception)
@@ -168,7 +168,7 @@ namespace PelbeRia
             {
                 if (stockTransfersOnHold.ShowDialog() == DialogResult.Cancel)
                     return;
-                using (frmStockTransfer frmStockTransfer = new frmStockTransfer())
+                using (frmStockTransfer transferForm = new frmStockTransfer())
                 {
                     Account accountDetailsFromSaleId = AppController.GetAccountDetailsFromSaleId(AppController.StockTransferSaleId);
                     List<StockTransferItem> onHoldTransferItems = AppController.GetOnHoldTransferItems(AppController.StockTransferSaleId);
