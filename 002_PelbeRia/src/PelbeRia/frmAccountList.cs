@@ -34,9 +34,7 @@ namespace PelbeRia
 
         public static string GetNameString(Account account)
         {
-            string nameString = "";
-            nameString += account.FirstName + " " + account.LastName;
-            return nameString.Trim().ToUpper();
+            return (account.FirstName + " " + account.LastName).Trim().ToUpper();
         }
 
         private void updateListView()
