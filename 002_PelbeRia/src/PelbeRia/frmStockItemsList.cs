@@ -100,8 +100,8 @@ namespace PelbeRia
         {
             if (this.DialogResult == DialogResult.OK)
             {
-                int item = lvItems.SelectedIndices[0];
-                ListViewItem selected = lvItems.Items[item];
+                int index = lvItems.SelectedIndices[0];
+                ListViewItem selected = lvItems.Items[index];
                 if (selected != null)
                 {
                     selectedId = (int)selected.Tag;
