@@ -153,7 +153,7 @@ namespace PelbeRia
                 if (!itemSelected)
                 {
                     unknownBarcode = false;
-                    int s = FindProductStockId(searchText);
+                    int stockId = FindProductStockId(searchText);
 
                     //check if an unknow barcode was scanned
                     if (unknownBarcode)
@@ -166,12 +166,12 @@ namespace PelbeRia
                         bool success = AppUtilC.DlgConfirm(msg, "Barcode not found", true);
                         if (success) //proceed
                         {
-                            s = frmAddBarcode.ShowForm();
-                            if (s > 0)
+                            stockId = frmAddBarcode.ShowForm();
+                            if (stockId > 0)
                             {
-                                success = AddBarcode(s, searchValue);
+                                success = AddBarcode(stockId, searchValue);
                                 if (!success)
-                                    s = 0;
+                                    stockId = 0;
                             }
                         }
                     }
