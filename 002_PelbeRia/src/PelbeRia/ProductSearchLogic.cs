@@ -106,9 +106,7 @@ namespace PelbeRia
             }
 
             //return 0 if nothing was found or an error occurred
-            stockId = noError ? stockId : 0;
-            
-            return stockId;
+            return noError ? stockId : 0;
         }
         #endregion  // SearchAndGetStockCardDetails
 
