@@ -9,7 +9,7 @@ namespace PelbeRia.UserControls
     {
         private const int Hspacing = 2;
         private const int LabelHeight = 22;
-        private Random r = new Random(1);
+        private Random random = new Random(1);
         private Bitmap chartbmp = null;
         private Dictionary<string, decimal> points = new Dictionary<string, decimal>();
         private struct Bar
@@ -61,7 +61,7 @@ namespace PelbeRia.UserControls
             chartbmp = null;
             points.Clear();
             bars = null;
-            r = new Random(DateTime.Now.Millisecond);
+            random = new Random(DateTime.Now.Millisecond);
         }//Clear
         //***************************************************************************
         public void AddPoint(object x, object y)
@@ -190,14 +190,14 @@ namespace PelbeRia.UserControls
             if (points.Count == 0)
                 return;//no points to draw
 
-            decimal v = 0;
-            decimal d = 1;
+            decimal maxValue = 0;
+            decimal divisor = 1;
 
             foreach (KeyValuePair<string,decimal> point in points)
             {
-                if (point.Value > v)
+                if (point.Value > maxValue)
                 {
-                     v = point.Value;                                        
+                     maxValue = point.Value;                                        
                 }
             }
 
@@ -208,32 +208,32 @@ namespace PelbeRia.UserControls
             int maxBarHeight = ClientRectangle.Height - 5 - 44;
 
             int x = 0;
-            bool tt = false;
+            bool oddBar = false;
             foreach (KeyValuePair<string,decimal> point in points)
             {
                 Bar bar = new Bar();
 
                 if (point.Value > 0)                
-                    bar.Height = (int)Math.Round((point.Value / v * maxBarHeight), 0);                                       
+                    bar.Height = (int)Math.Round((point.Value / maxValue * maxBarHeight), 0);                                       
                 else
                     bar.Height = 0;
 
                 bar.X = x;
-                if (d == 1)                                    
+                if (divisor == 1)                                    
                     bar.Caption = point.Value.ToString("##0");                    
                 else
                 {
-                    decimal val = point.Value / d;
+                    decimal val = point.Value / divisor;
                     bar.Caption = val.ToString("##0.0");
                 }
                 bar.LabelX = point.Key;
-                bar.BarColor = tt == true ? Color.Yellow : Color.LightYellow;
+                bar.BarColor = oddBar == true ? Color.Yellow : Color.LightYellow;
 
                 bar.Width = width - Hspacing - Hspacing;
                                 
                 bars.Add(bar);
 
-                tt = !tt;
+                oddBar = !oddBar;
                 x += width;
             }            
         }//CalculateChart
