@@ -365,7 +365,7 @@ namespace PelbeRia
 
         private void txtSupplier_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)//Enter key
+            if (e.KeyCode == Keys.Enter)
             {
                 btnSelectSupplier_Click(null, null);
             }
