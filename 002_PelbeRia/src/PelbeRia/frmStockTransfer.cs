@@ -746,8 +746,7 @@ namespace PelbeRia
 
         private void tbProduct_KeyDown(object sender, KeyEventArgs e)
         {
-            // Key value 13 is Enter, so pressing Enter in the product box runs the same search as
-            // the Find button.
+            // Pressing Enter in the product box runs the same search as the Find button.
             if (e.KeyCode == Keys.Enter)
             {
                 btnFind_Click(new object[0], new EventArgs());
