@@ -270,27 +270,33 @@ namespace PelbeRia
             if (portValue == 0)
             {
                 this.errPortNotify.Visible = true;
-                if (!invalidFieldSelected) this.txtPort.Focus();
                 if (!invalidFieldSelected)
+                {
+                    this.txtPort.Focus();
                     invalidFieldSelected = true;
+                }
                 isValid = false;
             }
 
             if (string.IsNullOrEmpty(this.txtService.Text.Trim()))
             {
                 this.errServiceNotify.Visible = true;
-                if (!invalidFieldSelected) this.txtService.Focus();
                 if (!invalidFieldSelected)
+                {
+                    this.txtService.Focus();
                     invalidFieldSelected = true;
+                }
                 isValid = false;
             }
 
             if (string.IsNullOrEmpty(this.txtEndpoint.Text.Trim()))
             {
                 this.errEndpointNotify.Visible = true;
-                if (!invalidFieldSelected) this.txtEndpoint.Focus();
                 if (!invalidFieldSelected)
+                {
+                    this.txtEndpoint.Focus();
                     invalidFieldSelected = true;
+                }
                 isValid = false;
             }
 
