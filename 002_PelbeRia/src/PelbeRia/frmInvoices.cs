@@ -230,17 +230,11 @@ namespace PelbeRia
                 {
                     CFFaultException ex = commsExceptionx as CFFaultException;
                     ServiceFault sf = FaultSerializer.Deserialize(ex);
-                    if (sf != null)
+                    if (sf != null && sf.FaultString.StartsWith("This invoice has incorrect items"))
                     {
-                        if (sf.FaultString.StartsWith("This invoice has incorrect items"))
-                        {
-                            string message = "This invoice has 'Unknown' items and cannot be receipted.\n\n" +
-                                    "Please correct this in LOTS before trying to receipt it.";
-                            AppUtilC.MsgInfo(message, "Invoice Items");
-                        }
-                        else
-                            AppController.ShowCommsError("Error reading invoice items", "Invoice Items");
-
+                        string message = "This invoice has 'Unknown' items and cannot be receipted.\n\n" +
+                                "Please correct this in LOTS before trying to receipt it.";
+                        AppUtilC.MsgInfo(message, "Invoice Items");
                     }
                     else
                         AppController.ShowCommsError("Error reading invoice items", "Invoice Items");
