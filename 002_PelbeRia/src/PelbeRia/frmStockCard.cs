@@ -1433,10 +1433,19 @@ namespace PelbeRia
             }
         }
 
+        /// <summary>
+        /// Asks whether the unsaved changes of this card may be dropped, on Exit and before a scan
+        /// loads another item.
+        /// </summary>
+        private bool ConfirmDropChanges()
+        {
+            return AppUtilC.DlgConfirm("You have modified this stock card.\r\nAre you sure you want to close it without saving?", "Stock card", false);
+        }
+
         private void mnuExit_Click(object sender, EventArgs e)
         {
             bool res = true;
-            if (isModified) if (!AppUtilC.DlgConfirm("You have modified this stock card.\r\nAre you sure you want to close it without saving?", "Stock card", false)) res = false;
+            if (isModified) if (!ConfirmDropChanges()) res = false;
                 else isModified = false;
             if (res)
             {
@@ -1598,7 +1607,7 @@ namespace PelbeRia
                     {
                         // item found; unsaved changes of this card are dropped only when the user agrees, as on Exit
                         WaitCursor.Show(false);
-                        if (!isModified || AppUtilC.DlgConfirm("You have modified this stock card.\r\nAre you sure you want to close it without saving?", "Stock card", false))
+                        if (!isModified || ConfirmDropChanges())
                         {
                             AppController.stockCard = AppController.GetStockCard(stockId);
                             Init();
