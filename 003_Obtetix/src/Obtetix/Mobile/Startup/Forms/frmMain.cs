@@ -370,8 +370,7 @@ namespace Obtetix.Mobile.Startup.Forms
                             }
                             if (lstAct.Count > 0)
                             {
-                                ActionItem[] afterActions = lstAct.ToArray();
-                                item.Actions = afterActions;
+                                item.Actions = lstAct.ToArray();
                                 PersistenceHandler.SaveToDisk(updates, m_fileName);
                             }
                         }
